@@ -228,6 +228,44 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		private REDIRECTCLOSE m_myClose;
 
 		/// <summary>
+		/// Creates the component: the callbacks handed to the engine, the format options that
+		/// every load pushes to it and the state of ImageDataPath.
+		/// </summary>
+		public Codecs()
+		{
+			m_imageDataPathData = new ImageDataPathData();
+
+			m_infoCallback = new LOADINFOCALLBACK(LoadInfoCallback);
+			m_bitmapLoadCallback = new FILEREADCALLBACKPtr(BitmapLoadCallback);
+			m_fileSaveCallback = new FILESAVECALLBACK(FileSaveCallback);
+			m_transformFileCallback = new TRANSFORMFILECALLBACK(TransformFileCallback);
+			m_myOverlayCallback = new OVERLAYCALLBACK(MyOverlayCallback);
+
+			m_myOpen = new REDIRECTOPEN(MyOpen);
+			m_myRead = new REDIRECTREAD(MyRead);
+			m_myWrite = new REDIRECTWRITE(MyWrite);
+			m_mySeek = new REDIRECTSEEK(MySeek);
+			m_myClose = new REDIRECTCLOSE(MyClose);
+
+			// ReadLoadResolutions passes no capacity, so the array has room for every
+			// resolution a file can list: one per JPEG 2000 decomposition level and the full size.
+			m_loadResolutions = new DIMENSION[J2K_MAX_DECOMP_LEVEL + 1];
+
+			m_PCDOptions = new PCDOptions();
+			m_WMFOptions = new WMFOptions();
+			m_PDFOptions = new PDFOptions();
+			m_J2KOptions = new J2KOptions();
+			m_rasterizeOptions = new RasterizeOptions();
+
+			m_fileInfo = new FILEINFO(0);
+			m_loadFileInfo = new FILEINFO(0);
+			m_loadFileInfo.Format = -1;
+			m_loadBitmap = new BITMAPHANDLE(0);
+
+			m_IOPalette = new ColorPalette(new Color[256]);
+		}
+
+		/// <summary>
 		/// ProgressStatus event.
 		/// </summary>
 		public delegate void ProgressStatus(object sender, ProgressEventArgs e);
@@ -3297,6 +3335,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				// The target image is emptied before loading, so pages from a previous load never
 				// mix with the new ones.
 				m_bitmap.Clear();
+				m_hList = m_bitmap.GetList();
 			}
 
 			m_pageCount = 0;
@@ -3360,6 +3399,139 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 
 			m_pageStarted = false;
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Prepares the load options of an info or metadata call, as SetupLoad does for a load,
+		/// but leaves the image and the page counters alone. ResetInfo undoes it.
+		/// </summary>
+		private void SetupInfo(ref LOADFILEOPTION loadOptions, int page, bool loadInfo)
+		{
+			L_GetDefaultLoadFileOption(ref loadOptions, LOADFILEOPTION_Size);
+
+			loadOptions.PageNumber = page;
+
+			if (m_loadUseViewPerspective)
+			{
+				loadOptions.Flags |= ELO_ROTATED;
+			}
+			else
+			{
+				loadOptions.Flags &= ~ELO_ROTATED;
+			}
+
+			if (m_loadSigned)
+			{
+				loadOptions.Flags |= ELO_SIGNED;
+			}
+
+			m_PCDOptions.Set();
+			m_WMFOptions.Set();
+			m_PDFOptions.Set();
+			m_J2KOptions.Set();
+			m_rasterizeOptions.Set();
+
+			if (loadInfo)
+			{
+				m_loadInfoCB = L_SetLoadInfoCallback(m_infoCallback, new IntPtr(0));
+			}
+			m_useLoadInfo = loadInfo;
+
+			if (m_loadIFD >= 8)
+			{
+				loadOptions.Flags |= ELO_USEIFD;
+				loadOptions.IFD = m_loadIFD;
+			}
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Fills the save options from the Save* properties. modify and SavePage choose the page
+		/// of a multipage file that the save writes: Overwrite writes page 1, Append a page past
+		/// the last one, Replace and Insert the page SavePage. A double save (a many-frame GIF)
+		/// takes its screen size from the first frame of the image being saved.
+		/// </summary>
+		private void SetupSave(ref SAVEFILEOPTION saveOptions, SaveModifyConstants modify, bool doubleSave, int bitsPerPixel)
+		{
+			L_GetDefaultSaveFileOption(ref saveOptions, SAVEFILEOPTION_Size);
+
+			if (m_saveInterlaced)
+			{
+				saveOptions.Flags |= ESO_INTERLACED;
+			}
+			if (m_saveLSB)
+			{
+				saveOptions.Flags |= ESO_REVERSEBITS;
+			}
+			if (!m_savePageNumberTag)
+			{
+				saveOptions.Flags |= ESO_NOPAGENUMBER;
+			}
+			if (m_saveNoPalette)
+			{
+				saveOptions.Flags |= ESO_NOPALETTE;
+			}
+			if (m_saveOldJtif)
+			{
+				saveOptions.Flags |= ESO_SAVEOLDJTIF;
+			}
+			if (m_savePad4)
+			{
+				saveOptions.Flags |= ESO_PAD4;
+			}
+			if (m_PDFOptions.SaveUseDPI)
+			{
+				saveOptions.Flags |= ESO_PDF_SAVE_USE_BITMAP_DPI;
+			}
+			if (m_saveIFD != 0)
+			{
+				saveOptions.Flags |= ESO_USEIFD;
+				saveOptions.IFD = m_saveIFD;
+			}
+			if (m_saveTileSize.Width > 0 && m_saveTileSize.Height > 0)
+			{
+				saveOptions.Flags |= ESO_TILEINFOVALID;
+				saveOptions.TileWidth = m_saveTileSize.Width;
+				saveOptions.TileHeight = m_saveTileSize.Height;
+			}
+			if (m_saveResolution != null && m_saveResolution.Length > 0)
+			{
+				DIMENSION [] resolutions = new DIMENSION[m_saveResolution.Length];
+				for (int i = 0; i < resolutions.Length; i++)
+				{
+					resolutions[i].nWidth = m_saveResolution[i].Width;
+					resolutions[i].nHeight = m_saveResolution[i].Height;
+				}
+				L_SetSaveResolution(resolutions.Length, ref resolutions);
+			}
+
+			switch (modify)
+			{
+				case SaveModifyConstants.Overwrite:
+					saveOptions.PageNumber = 1;
+					break;
+				case SaveModifyConstants.Append:
+					saveOptions.PageNumber = 2;
+					break;
+				case SaveModifyConstants.Replace:
+					saveOptions.Flags |= ESO_REPLACEPAGE;
+					saveOptions.PageNumber = m_savePage;
+					break;
+				case SaveModifyConstants.Insert:
+					saveOptions.Flags |= ESO_INSERTPAGE;
+					saveOptions.PageNumber = m_savePage;
+					break;
+			}
+
+			if (doubleSave && m_bitmap != null)
+			{
+				BITMAPHANDLE first = m_bitmap.GetBitmap(0);
+				saveOptions.GlobalWidth = first.Width;
+				saveOptions.GlobalHeight = first.Height;
+			}
 
 			GC.KeepAlive(this);
 		}

@@ -94,7 +94,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					Wrapper.Ltfil.EXTENSIONLIST *pExtensions = (Wrapper.Ltfil.EXTENSIONLIST *)m_list.ToPointer();
 	    
 					// Stamp and audio are separate bits of uFlags, so both can be set at once.
-					bool result = ((pExtensions->uFlags & Wrapper.Ltfil.EXTENSIONS_STAMP) == Wrapper.Ltfil.EXTENSIONS_STAMP  ? true : false);
+					bool result = ((pExtensions->uFlags & Wrapper.Ltfil.EXTENSION_STAMP) == Wrapper.Ltfil.EXTENSION_STAMP  ? true : false);
 				
 					GC.KeepAlive(this);
 				
@@ -114,7 +114,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				{
 					Wrapper.Ltfil.EXTENSIONLIST *pExtensions = (Wrapper.Ltfil.EXTENSIONLIST *)m_list.ToPointer();
 			    
-					bool result = ((pExtensions->uFlags & Wrapper.Ltfil.EXTENSIONS_AUDIO) == Wrapper.Ltfil.EXTENSIONS_AUDIO  ? true : false);
+					bool result = ((pExtensions->uFlags & Wrapper.Ltfil.EXTENSION_AUDIO) == Wrapper.Ltfil.EXTENSION_AUDIO  ? true : false);
 				
 					GC.KeepAlive(this);
 				
@@ -151,14 +151,14 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new Exception((Exception.CodeConstants)Wrapper.RalnezoToolsBasicException.ERROR_PARAMETER);
+				throw new Exception((Exception.CodeConstants)Wrapper.Lterr.ERROR_INV_PARAMETER);
 			}
 
 			Wrapper.Ltkrn.BITMAPHANDLE temp = new Wrapper.Ltkrn.BITMAPHANDLE(0);
 
 			int ret = Wrapper.Ltfil.L_LoadExtensionStamp(m_list, ref temp);
 
-			if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS )
+			if (ret != Wrapper.Lterr.SUCCESS )
 			{
 				throw new Exception((Exception.CodeConstants)ret);
 			}
@@ -194,7 +194,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				case Wrapper.Ltfil.L_ERROR_NO_AUDIO:
 				break;
 
-				case Wrapper.RalnezoToolsBasicException.SUCCESS:
+				case Wrapper.Lterr.SUCCESS:
 					// Copies the native buffer into managed memory. A size of zero gives an empty
 					// array, not null.
 					returnVal = new byte[sizeOfAudioData];

@@ -63,7 +63,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 			set
 			{
-				m_J2KOptions.uCompressionControl = (int)value;
+				m_J2KOptions.uCompressionControl = (Wrapper.Ltfil.J2KCOMPRESSIONCONTROL)value;
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				// kept.
 				if (value <= 0)
 				{
-					throw new Exception((Exception.CodeConstants)RalnezoToolsBasicException.ERROR_PARAMETER);
+					throw new Exception((Exception.CodeConstants)Lterr.ERROR_INV_PARAMETER);
 				}
 				m_J2KOptions.uTargetFileSize = value;
 			}
@@ -269,20 +269,20 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			{
 				// Each CBS_ property owns one bit of CodBlockStyleFlags. Setting or clearing one
 				// leaves the other style bits unchanged.
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_SELECTIVE_AC_BYPASS)
-					== Wrapper.Ltfil.FILE_J2K_CBS_SELECTIVE_AC_BYPASS) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bSelectiveACBypass)
+					== Wrapper.Ltfil.bSelectiveACBypass) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_SELECTIVE_AC_BYPASS; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bSelectiveACBypass; 
 				}
 				else
 				{
 					// Clears only this bit, by ANDing with its complement.
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_SELECTIVE_AC_BYPASS; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bSelectiveACBypass; 
 				}
 			}
 		}
@@ -294,19 +294,19 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			get 
 			{
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_RESET_CONTEXT_ON_BOUNDARIES)
-					== Wrapper.Ltfil.FILE_J2K_CBS_RESET_CONTEXT_ON_BOUNDARIES) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bResetContextOnBoundaries)
+					== Wrapper.Ltfil.bResetContextOnBoundaries) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_RESET_CONTEXT_ON_BOUNDARIES; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bResetContextOnBoundaries; 
 				}
 				else
 				{
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_RESET_CONTEXT_ON_BOUNDARIES; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bResetContextOnBoundaries; 
 				}
 			}
 		}
@@ -318,19 +318,19 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			get 
 			{
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_TERMINATION_ON_EACH_PASS)
-					== Wrapper.Ltfil.FILE_J2K_CBS_TERMINATION_ON_EACH_PASS) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bTerminationOnEachPass)
+					== Wrapper.Ltfil.bTerminationOnEachPass) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_TERMINATION_ON_EACH_PASS; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bTerminationOnEachPass; 
 				}
 				else
 				{
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_TERMINATION_ON_EACH_PASS; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bTerminationOnEachPass; 
 				}
 			}
 		}
@@ -342,19 +342,19 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			get 
 			{
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_VERTICALLY_CAUSAL_CONTEXT)
-					== Wrapper.Ltfil.FILE_J2K_CBS_VERTICALLY_CAUSAL_CONTEXT) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bVerticallyCausalContext)
+					== Wrapper.Ltfil.bVerticallyCausalContext) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_VERTICALLY_CAUSAL_CONTEXT; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bVerticallyCausalContext; 
 				}
 				else
 				{
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_VERTICALLY_CAUSAL_CONTEXT; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bVerticallyCausalContext; 
 				}
 			}
 		}
@@ -366,19 +366,19 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			get 
 			{
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_PREDICTABLE_TERMINATION)
-					== Wrapper.Ltfil.FILE_J2K_CBS_PREDICTABLE_TERMINATION) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bPredictableTermination)
+					== Wrapper.Ltfil.bPredictableTermination) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_PREDICTABLE_TERMINATION; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bPredictableTermination; 
 				}
 				else
 				{
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_PREDICTABLE_TERMINATION; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bPredictableTermination; 
 				}
 			}
 		}
@@ -390,19 +390,19 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			get 
 			{
-				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.FILE_J2K_CBS_ERROR_RESILIENCE_SYMBOL)
-					== Wrapper.Ltfil.FILE_J2K_CBS_ERROR_RESILIENCE_SYMBOL) 
+				return ((m_J2KOptions.CodBlockStyleFlags & Wrapper.Ltfil.bErrorResilienceSymbol)
+					== Wrapper.Ltfil.bErrorResilienceSymbol) 
 					?	true : false;			
 			}
 			set 
 			{
 				if (value)
 				{
-					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.FILE_J2K_CBS_ERROR_RESILIENCE_SYMBOL; 
+					m_J2KOptions.CodBlockStyleFlags |= Wrapper.Ltfil.bErrorResilienceSymbol; 
 				}
 				else
 				{
-					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.FILE_J2K_CBS_ERROR_RESILIENCE_SYMBOL; 
+					m_J2KOptions.CodBlockStyleFlags &= ~Wrapper.Ltfil.bErrorResilienceSymbol; 
 				}
 			}
 		}
@@ -515,7 +515,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 			set 
 			{
-				m_J2KOptions.uROIControl = (int)value;
+				m_J2KOptions.uROIControl = (Wrapper.Ltfil.J2KREGIONOFINTEREST)value;
 			}
 		}
 
@@ -556,7 +556,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			// first, then adjust the properties.
 			int ret = Wrapper.Ltfil.L_GetDefaultJ2KOptions(ref m_J2KOptions, 140);
 
-			if (ret != RalnezoToolsBasicException.SUCCESS)
+			if (ret != Lterr.SUCCESS)
 			{
 				throw new Exception((Exception.CodeConstants)ret);
 			}

@@ -18,6 +18,23 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		}		
 
 		/// <summary>
+		/// Creates the native marker list that this collection owns.
+		/// </summary>
+		private void Create()
+		{
+			int markers = 0;
+
+			int ret = Wrapper.Ltfil.L_CreateMarkers(ref markers);
+
+			if (ret != Wrapper.Lterr.SUCCESS)
+			{
+				throw new Exception((Exception.CodeConstants)ret);
+			}
+
+			_hMarkers = new IntPtr(markers);
+		}
+
+		/// <summary>
 		/// Internal constructor.
 		/// </summary>
 		/// <param name="markers">The native marker list handle.</param>
@@ -68,7 +85,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				// retried, and a later Dispose does nothing.
 				_hMarkers = IntPtr.Zero;
 
-				if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+				if (ret != Wrapper.Lterr.SUCCESS)
 				{
 					throw new Exception((Exception.CodeConstants)ret);
 				}
@@ -84,7 +101,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			int ret = Wrapper.Ltfil.L_DeleteMarker(_hMarkers, id, count);
 				
-			if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+			if (ret != Wrapper.Lterr.SUCCESS)
 			{
 				throw new Exception((Exception.CodeConstants)ret);
 			}
@@ -115,7 +132,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 			int ret = Wrapper.Ltfil.L_InsertMarker(_hMarkers, index, marker.Id, count, data);
 
-			if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+			if (ret != Wrapper.Lterr.SUCCESS)
 			{
 				throw new Exception((Exception.CodeConstants)ret);
 			}
@@ -137,7 +154,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				{
 					int ret = Wrapper.Ltfil.L_GetMarkerCount(_hMarkers, ref count);
 					
-					if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+					if (ret != Wrapper.Lterr.SUCCESS)
 					{
 						throw new Exception((Exception.CodeConstants)ret);
 					}
@@ -161,7 +178,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			// second call fills a buffer of exactly that length.
 			int ret = Wrapper.Ltfil.L_GetMarker(_hMarkers, index, ref id, ref count, IntPtr.Zero);
 			
-			if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+			if (ret != Wrapper.Lterr.SUCCESS)
 			{
 				throw new Exception((Exception.CodeConstants)ret);
 			}
@@ -173,7 +190,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			{
 				ret = Wrapper.Ltfil.L_GetMarker(_hMarkers, index, ref id, ref count, data);
 
-				if (ret != Wrapper.RalnezoToolsBasicException.SUCCESS)
+				if (ret != Wrapper.Lterr.SUCCESS)
 				{
 					throw new Exception((Exception.CodeConstants)ret);
 				}

@@ -65,7 +65,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						return;
 				}
 
-				throw new Exception((Exception.CodeConstants)Wrapper.RalnezoToolsBasicException.ERROR_PARAMETER);
+				throw new Exception((Exception.CodeConstants)Wrapper.Lterr.ERROR_INV_PARAMETER);
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						return;
 				}
 
-				throw new Exception((Exception.CodeConstants)Wrapper.RalnezoToolsBasicException.ERROR_PARAMETER);
+				throw new Exception((Exception.CodeConstants)Wrapper.Lterr.ERROR_INV_PARAMETER);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						return;
 				}
 
-				throw new Exception((Exception.CodeConstants)Wrapper.RalnezoToolsBasicException.ERROR_PARAMETER);
+				throw new Exception((Exception.CodeConstants)Wrapper.Lterr.ERROR_INV_PARAMETER);
 			}
 		}
 

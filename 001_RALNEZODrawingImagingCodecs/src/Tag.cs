@@ -489,6 +489,79 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		/// <summary>
 		/// Counts values in TIFF units, so a rational counts once even though it fills two ints.
 		/// </summary>
+		/// <summary>
+		/// Creates a Tag with the same id, data type and data. The arrays are shared, as in
+		/// Comment.Clone, but the native buffer is not: the clone has none until Allocate.
+		/// </summary>
+		public object Clone()
+		{
+			Tag newTag = new Tag();
+			newTag.m_id = m_id;
+			newTag.m_dataType = m_dataType;
+			newTag.m_byteArray = m_byteArray;
+			newTag.m_string = m_string;
+			newTag.m_shortArray = m_shortArray;
+			newTag.m_intArray = m_intArray;
+			newTag.m_floatArray = m_floatArray;
+			newTag.m_doubleArray = m_doubleArray;
+			return newTag;
+		}
+
+		/// <summary>
+		/// Allocates the native buffer with the size of the data of the current DataType, ready
+		/// for GetData to fill.
+		/// </summary>
+		internal void Allocate()
+		{
+			Free();
+
+			int size = 0;
+			switch (m_dataType)
+			{
+				case DataTypeConstants.Byte:
+				case DataTypeConstants.SByte:
+				case DataTypeConstants.Undefined:
+					size = m_byteArray.Length;
+					break;
+				case DataTypeConstants.Ascii:
+					size = System.Text.Encoding.ASCII.GetByteCount(m_string);
+					break;
+				case DataTypeConstants.UShort:
+				case DataTypeConstants.Short:
+					size = m_shortArray.Length * 2;
+					break;
+				case DataTypeConstants.UInt:
+				case DataTypeConstants.URational:
+				case DataTypeConstants.Int:
+				case DataTypeConstants.Rational:
+					size = m_intArray.Length * 4;
+					break;
+				case DataTypeConstants.Float:
+					size = m_floatArray.Length * 4;
+					break;
+				case DataTypeConstants.Double:
+					size = m_doubleArray.Length * 8;
+					break;
+			}
+
+			m_data = new IntPtr(Win32.Alloc(size));
+			m_dataSize = size;
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Copies size bytes of native data into this Tag, as the data of its DataType. The caller
+		/// keeps its buffer.
+		/// </summary>
+		internal void SetData(IntPtr data, int size)
+		{
+			Free();
+			m_data = new IntPtr(Win32.Alloc(size));
+			m_dataSize = size;
+			Win32.CopyMemory(m_data, data, size);
+			SetData();
+		}
+
 		internal int DataCount
 		{
 			get

@@ -1384,6 +1384,7 @@ namespace BraraFen
 		
 		public const int EXTENSION_STAMP					 =(	  1);
 		public const int EXTENSION_AUDIO					 =(	  2);
+		public const int L_ERROR_NO_AUDIO					 = Lterr.ERROR_AUDIO_MISSING;
 		
 		/// <summary>
 		/// pszFilename and pLoadBitmap are native pointers held in int fields, so they are valid
