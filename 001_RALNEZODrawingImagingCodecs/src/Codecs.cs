@@ -3724,6 +3724,8 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			m_animation = false;
 
 			BITMAPHANDLE bitmapHandle = new BITMAPHANDLE(pBitmapHandle);
+			// FinishBitmapPage zeroes the handle on the last rows, so the page height is kept here.
+			int height = bitmapHandle.Height;
 			if (!m_animation)
 			{
 				// Flags 8 and 2 together mark the last row of a page. The finished page becomes a
@@ -3765,7 +3767,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				m_rowCount += lines;
 				// Progress is rows received over the page height. For example, 150 of 600 rows
 				// gives 25, and the event fires only when this whole percentage changes.
-				int percent = Win32.MulDiv(m_rowCount, 100, bitmapHandle.Height);
+				int percent = Win32.MulDiv(m_rowCount, 100, height);
 
 				if (percent != m_lastPercent)
 				{

@@ -1,0 +1,353 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using RALNEZO.Drawing.Imaging.Codecs;
+using Xunit;
+using static Codecs.Tests.TestImages;
+using Bitmap = RALNEZO.Drawing.Bitmap;
+
+namespace Codecs.Tests
+{
+	/// <summary>
+	/// Describing, loading and saving images through Codecs, on the engine's stand-in.
+	/// </summary>
+	public class LoadSaveTests
+	{
+		private readonly RALNEZO.Drawing.Imaging.Codecs.Codecs m_codecs = new RALNEZO.Drawing.Imaging.Codecs.Codecs();
+
+		/// <summary>A TIFF whose page p (1-based) is a (4 + p) x 3 image of ColorAt(.., p).</summary>
+		private string ThreePageTiff()
+		{
+			string tiff = TempFile(".tif");
+			for (int page = 1; page <= 3; page++)
+			{
+				using (Bitmap image = new Bitmap())
+				{
+					m_codecs.Load(image, BmpFile(4 + page, 3, page), PixelFormat.DontCare, 1, 1);
+					m_codecs.Save(image, tiff, ImageFormat.Tiff, PixelFormat.DontCare,
+						page == 1 ? RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite : RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Append);
+				}
+			}
+			return tiff;
+		}
+
+		private static int Code(Action action)
+		{
+			return (int)Assert.Throws<RALNEZO.Exception>(action).Code;
+		}
+
+		[Fact]
+		public void GetInfoDescribesTheFileAndItsBytes()
+		{
+			string file = BmpFile(7, 5, 1);
+
+			m_codecs.GetInfo(file, 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.TotalPages);
+
+			Assert.Equal(ImageFormat.Bmp, m_codecs.InfoImageFormat);
+			Assert.Equal(new Size(7, 5), m_codecs.InfoSize);
+			Assert.Equal(24, m_codecs.InfoBitsPerPixel);
+			Assert.Equal(PixelFormat.Format24bppRgb, m_codecs.InfoPixelFormat);
+			Assert.Equal(1, m_codecs.InfoTotalPages);
+			Assert.Equal(new Size(96, 96), m_codecs.InfoResolutionSize);
+			Assert.Equal((int)new FileInfo(file).Length, m_codecs.InfoSizeDisk);
+
+			m_codecs.GetInfo(File.ReadAllBytes(ThreePageTiff()), 2);
+			Assert.Equal(ImageFormat.Tiff, m_codecs.InfoImageFormat);
+			Assert.Equal(new Size(6, 3), m_codecs.InfoSize);
+			Assert.Equal(3, m_codecs.InfoTotalPages);
+			Assert.Equal(2, m_codecs.InfoPage);
+		}
+
+		[Fact]
+		public void GetInfoOfAMissingOrUnknownFileThrows()
+		{
+			Assert.Equal(-10, Code(() => m_codecs.GetInfo(TempFile(".bmp"), 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None)));
+			Assert.Equal(-9, Code(() => m_codecs.GetInfo(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, 1)));
+		}
+
+		[Fact]
+		public void LoadKeepsThePagesAskedWithTheirPixelsAndFiresFilePage()
+		{
+			string tiff = ThreePageTiff();
+			List<int> pages = new List<int>();
+			m_codecs.OnFilePage += (sender, e) => pages.Add(m_codecs.InfoPage);
+
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, tiff, PixelFormat.Format24bppRgb, 2, 2);
+
+				Assert.Equal(2, image.FrameCount);
+				Assert.Equal(new List<int> { 2, 3 }, pages);
+				AssertPixels(image, 0, 2, 0, 0);
+				AssertPixels(image, 1, 3, 0, 0);
+				Assert.Equal(ImageFormat.Tiff, image.RawFormat);
+
+				m_codecs.Load(image, tiff, PixelFormat.Format24bppRgb, 1, -1);
+				Assert.Equal(3, image.FrameCount);
+				Assert.Equal(new Size(5, 3), image.Size);
+			}
+		}
+
+		[Fact]
+		public void LoadReportsProgressPerPageAndCancelAbortsIt()
+		{
+			string file = BmpFile(8, 20, 1);
+			List<int> percents = new List<int>();
+			m_codecs.OnProgressStatus += (sender, e) => percents.Add(e.Percent);
+
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, file, PixelFormat.DontCare, 1, 1);
+				Assert.Equal(100, percents[percents.Count - 1]);
+				for (int i = 0; i < percents.Count; i++)
+				{
+					Assert.InRange(percents[i], i == 0 ? 0 : percents[i - 1] + 1, 100);
+				}
+
+				RALNEZO.Drawing.Imaging.Codecs.Codecs.ProgressStatus cancel = (sender, e) => e.Canceled = e.Percent >= 50;
+				m_codecs.OnProgressStatus += cancel;
+				Assert.Equal(-100, Code(() => m_codecs.Load(image, file, PixelFormat.DontCare, 1, 1)));
+				Assert.Equal(0, image.FrameCount);
+
+				// the component takes a new load after the abort
+				m_codecs.OnProgressStatus -= cancel;
+				m_codecs.Load(image, file, PixelFormat.DontCare, 1, 1);
+				Assert.Equal(1, image.FrameCount);
+			}
+		}
+
+		[Fact]
+		public void LoadRefusesANullImageAPagePastTheEndAndAReentrantCall()
+		{
+			string file = BmpFile(4, 4, 1);
+			Assert.Equal(-13, Code(() => m_codecs.Load(null, file, PixelFormat.DontCare, 1, 1)));
+
+			using (Bitmap image = new Bitmap())
+			{
+				Assert.Equal(-11, Code(() => m_codecs.Load(image, file, PixelFormat.DontCare, 2, 1)));
+
+				int inner = 0;
+				m_codecs.OnFilePage += (sender, e) =>
+				{
+					using (Bitmap other = new Bitmap())
+					{
+						inner = Code(() => m_codecs.Load(other, file, PixelFormat.DontCare, 1, 1));
+					}
+				};
+				m_codecs.Load(image, file, PixelFormat.DontCare, 1, 1);
+				Assert.Equal(-13, inner);
+				Assert.Equal(1, image.FrameCount);
+			}
+		}
+
+		[Fact]
+		public void LoadFromMemoryAndStreamGivesTheImageOfTheFile()
+		{
+			byte[] bytes = Bmp(9, 6, 2);
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, bytes, PixelFormat.Format24bppRgb, 1, 1);
+				Assert.Equal(new Size(9, 6), image.Size);
+				AssertPixels(image, 0, 2, 0, 0);
+
+				m_codecs.IOBufferSize = 5;
+				m_codecs.Load(image, new MemoryStream(bytes), PixelFormat.Format24bppRgb, 1, 1);
+				Assert.Equal(1, image.FrameCount);
+				AssertPixels(image, 0, 2, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void LoadOfARectangleGivesThatRegion()
+		{
+			Rectangle rect = new Rectangle(2, 1, 4, 3);
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(9, 6, 1), PixelFormat.Format24bppRgb, 1, 1, rect);
+				Assert.Equal(rect.Size, image.Size);
+				AssertPixels(image, 0, 1, 2, 1);
+
+				m_codecs.Load(image, Bmp(9, 6, 1), PixelFormat.Format24bppRgb, 1, 1, rect);
+				Assert.Equal(rect.Size, image.Size);
+				AssertPixels(image, 0, 1, 2, 1);
+			}
+		}
+
+		[Fact]
+		public void LoadResizedGivesTheAskedSize()
+		{
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(8, 6, 1), new Size(4, 3), RALNEZO.Drawing.Imaging.Codecs.Codecs.LoadResizeConstants.Normal, PixelFormat.Format24bppRgb);
+
+				Assert.Equal(new Size(4, 3), image.Size);
+				Assert.Equal(ColorAt(2, 2, 1).ToArgb(), Pixel(image, 0, 1, 1).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void FeedLoadInChunksGivesTheImageOfThePlainLoad()
+		{
+			string tiff = ThreePageTiff();
+			byte[] bytes = File.ReadAllBytes(tiff);
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.StartFeedLoad(image, PixelFormat.Format24bppRgb, 1, -1);
+				for (int at = 0; at < bytes.Length; at += 7)
+				{
+					byte[] chunk = new byte[Math.Min(7, bytes.Length - at)];
+					Array.Copy(bytes, at, chunk, 0, chunk.Length);
+					m_codecs.FeedLoad(chunk);
+				}
+				m_codecs.StopFeedLoad();
+
+				Assert.Equal(3, image.FrameCount);
+				AssertPixels(image, 2, 3, 0, 0);
+			}
+
+			Assert.Equal(-7, Code(() => m_codecs.FeedLoad(new byte[1])));
+		}
+
+		[Fact]
+		public void SaveWritesTheFormatAndBitDepthAsked()
+		{
+			string file = TempFile(".bmp");
+			List<int> percents = new List<int>();
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(6, 12, 1), PixelFormat.DontCare, 1, 1);
+				m_codecs.OnProgressStatus += (sender, e) => percents.Add(e.Percent);
+				m_codecs.Save(image, file, ImageFormat.Bmp, PixelFormat.Format8bppIndexed, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
+			}
+
+			Assert.Equal(100, percents[percents.Count - 1]);
+			m_codecs.GetInfo(file, 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None);
+			Assert.Equal(ImageFormat.Bmp, m_codecs.InfoImageFormat);
+			Assert.Equal(8, m_codecs.InfoBitsPerPixel);
+			Assert.Equal(new Size(6, 12), m_codecs.InfoSize);
+		}
+
+		[Fact]
+		public void AManyFrameImageIsSavedAsOneGif()
+		{
+			string gif = TempFile(".gif");
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, ThreePageTiff(), PixelFormat.DontCare, 1, -1);
+				m_codecs.Save(image, gif, ImageFormat.Gif, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
+
+				m_codecs.GetInfo(gif, 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.TotalPages);
+				Assert.Equal(ImageFormat.Gif, m_codecs.InfoImageFormat);
+				Assert.Equal(3, m_codecs.InfoTotalPages);
+				Assert.True(m_codecs.InfoAnimation);
+
+				m_codecs.Load(image, gif, PixelFormat.Format24bppRgb, 1, -1);
+				Assert.Equal(3, image.FrameCount);
+				AssertPixels(image, 2, 3, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void SaveAppendInsertAndReplaceBuildAMultipageFileAndDeletePageRemovesOne()
+		{
+			string tiff = ThreePageTiff();
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(20, 3, 4), PixelFormat.DontCare, 1, 1);
+				m_codecs.SavePage = 2;
+				m_codecs.Save(image, tiff, ImageFormat.Tiff, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Insert);
+				m_codecs.Load(image, BmpFile(30, 3, 5), PixelFormat.DontCare, 1, 1);
+				m_codecs.SavePage = 4;
+				m_codecs.Save(image, tiff, ImageFormat.Tiff, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Replace);
+
+				m_codecs.Load(image, tiff, PixelFormat.Format24bppRgb, 1, -1);
+				int[] widths = new int[image.FrameCount];
+				for (int i = 0; i < widths.Length; i++)
+				{
+					image.ActiveFrameIndex = i;
+					widths[i] = image.Size.Width;
+				}
+				Assert.Equal(new int[] { 5, 20, 6, 30 }, widths);
+				AssertPixels(image, 3, 5, 0, 0);
+
+				m_codecs.DeletePage(tiff, 2);
+				m_codecs.Load(image, tiff, PixelFormat.Format24bppRgb, 1, -1);
+				Assert.Equal(3, image.FrameCount);
+				AssertPixels(image, 1, 2, 0, 0);
+			}
+
+			Assert.Equal(-11, Code(() => m_codecs.DeletePage(tiff, 9)));
+		}
+
+		[Fact]
+		public void SaveToMemoryAndToAStreamLoadsBackTheSameImage()
+		{
+			using (Bitmap image = new Bitmap())
+			using (Bitmap back = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(7, 4, 3), PixelFormat.DontCare, 1, 1);
+
+				byte[] bytes = m_codecs.Save(image, ImageFormat.Tiff, PixelFormat.DontCare);
+				m_codecs.Load(back, bytes, PixelFormat.Format24bppRgb, 1, 1);
+				AssertPixels(back, 0, 3, 0, 0);
+
+				MemoryStream stream = new MemoryStream();
+				m_codecs.Save(image, stream, ImageFormat.Bmp, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
+				m_codecs.Load(back, stream.ToArray(), PixelFormat.Format24bppRgb, 1, 1);
+				AssertPixels(back, 0, 3, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void SaveAtAnOffsetWritesTheImageAfterIt()
+		{
+			string file = TempFile(".bmp");
+			using (Bitmap image = new Bitmap())
+			using (Bitmap back = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(5, 5, 2), PixelFormat.DontCare, 1, 1);
+				m_codecs.Save(image, file, 100, ImageFormat.Bmp, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
+
+				byte[] bytes = File.ReadAllBytes(file);
+				Assert.Equal(bytes.Length - 100, m_codecs.FileSizeWritten);
+				byte[] written = new byte[m_codecs.FileSizeWritten];
+				Array.Copy(bytes, 100, written, 0, written.Length);
+				m_codecs.Load(back, written, PixelFormat.Format24bppRgb, 1, 1);
+				AssertPixels(back, 0, 2, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void TheStampSavedWithAnImageLoadsBackAtItsSize()
+		{
+			string file = TempFile(".jpg");
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, BmpFile(40, 30, 1), PixelFormat.DontCare, 1, 1);
+				m_codecs.Save(image, file, ImageFormat.Jpeg, PixelFormat.Format24bppRgb, new Size(16, 12), PixelFormat.Format24bppRgb);
+
+				m_codecs.LoadStamp(image, file);
+				Assert.Equal(1, image.FrameCount);
+				Assert.Equal(new Size(16, 12), image.Size);
+			}
+
+			Assert.Equal(-16, Code(() => m_codecs.Save(new Bitmap(), file, ImageFormat.Bmp, PixelFormat.DontCare, new Size(16, 12), PixelFormat.DontCare)));
+		}
+
+		[Fact]
+		public void QFactorValuesOutsideTheRangeAreRefused()
+		{
+			m_codecs.SetSaveQFactor(RALNEZO.Drawing.Imaging.Codecs.Codecs.QFactorConstants.Value, 30);
+			Assert.Equal(-36, Code(() => m_codecs.SetSaveQFactor(RALNEZO.Drawing.Imaging.Codecs.Codecs.QFactorConstants.Value, 1)));
+			Assert.Equal(-36, Code(() => m_codecs.SetSaveQFactor(RALNEZO.Drawing.Imaging.Codecs.Codecs.QFactorConstants.Value, 256)));
+
+			RALNEZO.Drawing.Imaging.Codecs.Codecs.QFactorConstants factor;
+			int value;
+			m_codecs.GetSaveQFactor(out factor, out value);
+			Assert.Equal(RALNEZO.Drawing.Imaging.Codecs.Codecs.QFactorConstants.Value, factor);
+			Assert.Equal(30, value);
+		}
+	}
+}
