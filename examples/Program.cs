@@ -4,8 +4,8 @@ using System.IO;
 using RALNEZO.Drawing;
 using RALNEZO.Drawing.Imaging.Codecs;
 
-// Prints the info of an image file, loads it, saves it in the format that the output's extension
-// names, and prints the info of the saved file.
+// Prints the info of an image file, loads all its pages, saves them in the format that the output's
+// extension names, and prints the info of the saved file.
 class Program
 {
 	static void PrintInfo(Codecs codecs, string file)
@@ -42,7 +42,14 @@ class Program
 				PrintInfo(codecs, args[0]);
 				codecs.Load(image, args[0], PixelFormat.DontCare, 1, -1);
 				Console.WriteLine("loaded {0} page(s), first {1}x{2}", image.FrameCount, image.Size.Width, image.Size.Height);
-				codecs.Save(image, args[1], format, PixelFormat.DontCare, Codecs.SaveModifyConstants.Overwrite);
+				// A save writes the active frame, or every frame for a GIF: the other pages are appended.
+				int pages = format.Equals(ImageFormat.Gif) ? 1 : image.FrameCount;
+				for (int page = 0; page < pages; page++)
+				{
+					image.ActiveFrameIndex = page;
+					codecs.Save(image, args[1], format, PixelFormat.DontCare,
+						page == 0 ? Codecs.SaveModifyConstants.Overwrite : Codecs.SaveModifyConstants.Append);
+				}
 				PrintInfo(codecs, args[1]);
 			}
 			return 0;
