@@ -1541,7 +1541,7 @@ static int jpeg_quality(int q)
 }
 
 /* im is top-left: 8-bit gray or 24-bit BGR. */
-static int jpeg_encode(const Img *im, Buf *b, int q, const Img *stamp)
+static int jpeg_encode(const Img *im, Buf *b, int q, const Img *stamp, int jfif)
 {
 	struct jpeg_compress_struct c;
 	JErr e;
@@ -1563,6 +1563,7 @@ static int jpeg_encode(const Img *im, Buf *b, int q, const Img *stamp)
 	c.in_color_space = im->bpp == 8 ? JCS_GRAYSCALE : JCS_EXT_BGR;
 	jpeg_set_defaults(&c);
 	jpeg_set_quality(&c, jpeg_quality(q), TRUE);
+	c.write_JFIF_header = jfif ? TRUE : FALSE;
 	if (im->xres > 0 && im->yres > 0) {
 		c.density_unit = 1;
 		c.X_density = (UINT16)im->xres;
@@ -1970,6 +1971,826 @@ API int32_t L_StopFeedLoad(Feed *f)
 	return ret;
 }
 
+/* ------------------------------------------------------------------ metadata: tags, comments, markers */
+
+/* A TIFF tag as the files and the managed side hold it: id, TIFF type, element count and the
+ * little-endian bytes of its values. */
+typedef struct {
+	int id, type, count, size;
+	uint8_t *data;
+} Tag;
+
+typedef struct {
+	Tag *items;
+	int n;
+} TagList;
+
+static int type_size(int type)
+{
+	static const int sizes[13] = { 0, 1, 1, 2, 4, 8, 1, 1, 2, 4, 8, 4, 8 };
+	return (type >= 1 && type <= 12) ? sizes[type] : 0;
+}
+
+static void tags_clear(TagList *l)
+{
+	for (int i = 0; i < l->n; i++)
+		free(l->items[i].data);
+	free(l->items);
+	l->items = NULL;
+	l->n = 0;
+}
+
+static Tag *tags_find(const TagList *l, int id)
+{
+	for (int i = 0; i < l->n; i++)
+		if (l->items[i].id == id)
+			return &l->items[i];
+	return NULL;
+}
+
+/* Sets (or, with no data type, removes) a tag of the list; the data is copied. */
+static int tags_set(TagList *l, int id, int type, int count, const void *data)
+{
+	Tag *t = tags_find(l, id);
+	if (t) {
+		free(t->data);
+		*t = l->items[--l->n];
+	}
+	if (type == 0)
+		return SUCCESS;
+	int size = count * type_size(type);
+	Tag *items = realloc(l->items, sizeof *items * (size_t)(l->n + 1));
+	if (!items)
+		return ERROR_NO_MEMORY;
+	l->items = items;
+	t = &items[l->n];
+	t->data = malloc((size_t)size + 1);
+	if (!t->data)
+		return ERROR_NO_MEMORY;
+	if (size)
+		memcpy(t->data, data, (size_t)size);
+	t->id = id;
+	t->type = type;
+	t->count = count;
+	t->size = size;
+	l->n++;
+	return SUCCESS;
+}
+
+static int tag_cmp(const void *a, const void *b) { return ((const Tag *)a)->id - ((const Tag *)b)->id; }
+
+static uint16_t get16(const uint8_t *p, int mm) { return mm ? (uint16_t)((p[0] << 8) | p[1]) : rd16(p); }
+static uint32_t get32(const uint8_t *p, int mm) { return mm ? ((uint32_t)p[0] << 24) | (p[1] << 16) | (p[2] << 8) | p[3] : rd32(p); }
+
+/* The offset of IFD `page` of a TIFF held in memory, and where the offset is kept; 0 if none. */
+static uint32_t ifd_offset(const uint8_t *d, size_t n, int page, size_t *link)
+{
+	if (n < 8)
+		return 0;
+	int mm = d[0] == 'M';
+	size_t at = 4;
+	uint32_t off = get32(d + 4, mm);
+	for (int i = 0; i < page && off; i++) {
+		if ((size_t)off + 2 > n)
+			return 0;
+		at = off + 2 + 12u * get16(d + off, mm);
+		if (at + 4 > n)
+			return 0;
+		off = get32(d + at, mm);
+	}
+	if (link)
+		*link = at;
+	return ((size_t)off + 2 <= n) ? off : 0;
+}
+
+/* Tags of structure that the image writer sets itself; the others are the page's metadata. */
+static int structural(int id)
+{
+	static const int ids[] = { 254, 255, 256, 257, 258, 259, 262, 266, 273, 274, 277, 278, 279, 280, 281, 282,
+		283, 284, 286, 287, 296, 297, 317, 320, 322, 323, 324, 325, 338, 339, 340, 341, 347, 530, 531, 532 };
+	for (size_t i = 0; i < sizeof ids / sizeof ids[0]; i++)
+		if (ids[i] == id)
+			return 1;
+	return 0;
+}
+
+/* Reads the metadata tags of IFD `page`, values in little-endian order. */
+static int ifd_read(const uint8_t *d, size_t n, int page, TagList *out)
+{
+	memset(out, 0, sizeof *out);
+	uint32_t off = ifd_offset(d, n, page, NULL);
+	if (!off)
+		return ERROR_INV_RANGE;
+	int mm = d[0] == 'M';
+	int entries = get16(d + off, mm);
+	for (int i = 0; i < entries; i++) {
+		const uint8_t *e = d + off + 2 + 12 * i;
+		if ((size_t)(e - d) + 12 > n)
+			return ERROR_FILE_FORMAT;
+		int id = get16(e, mm), type = get16(e + 2, mm);
+		uint32_t count = get32(e + 4, mm);
+		int ts = type_size(type);
+		if (structural(id) || ts == 0 || count > (1u << 28) / (unsigned)ts)
+			continue;
+		size_t size = (size_t)count * (size_t)ts;
+		const uint8_t *v = size <= 4 ? e + 8 : d + get32(e + 8, mm);
+		if (v < d || (size_t)(v - d) + size > n)
+			continue;
+		uint8_t *copy = malloc(size + 1);
+		memcpy(copy, v, size);
+		if (mm && ts > 1) {
+			/* big-endian values to little-endian, element by element (rationals by halves) */
+			int unit = (type == 5 || type == 10) ? 4 : ts;
+			for (size_t k = 0; k + unit <= size; k += (size_t)unit)
+				for (int a = 0, b = unit - 1; a < b; a++, b--) {
+					uint8_t t = copy[k + a];
+					copy[k + a] = copy[k + b];
+					copy[k + b] = t;
+				}
+		}
+		tags_set(out, id, type, (int)count, copy);
+		free(copy);
+	}
+	return SUCCESS;
+}
+
+/* Writes IFD `page` of a little-endian TIFF anew with the tags merged in (a tag of the list replaces
+ * the file's tag of the same id); the old IFD is left unreferenced. */
+static int ifd_add(Buf *b, int page, const TagList *tags)
+{
+	if (!tags->n)
+		return SUCCESS;
+	size_t link;
+	uint32_t off = ifd_offset(b->data, b->size, page, &link);
+	if (!off || b->data[0] != 'I')
+		return ERROR_FILE_FORMAT;
+	int old = rd16(b->data + off);
+	uint32_t next = rd32(b->data + off + 2 + 12 * old);
+	/* entries: the file's (raw) and the list's */
+	int total = old + tags->n, count = 0;
+	uint8_t (*raw)[12] = calloc((size_t)total, 12);
+	Tag *sorted = malloc(sizeof(Tag) * (size_t)tags->n);
+	memcpy(sorted, tags->items, sizeof(Tag) * (size_t)tags->n);
+	qsort(sorted, (size_t)tags->n, sizeof(Tag), tag_cmp);
+	for (int i = 0; i < old; i++) {
+		const uint8_t *e = b->data + off + 2 + 12 * i;
+		if (!tags_find(tags, rd16(e)))
+			memcpy(raw[count++], e, 12);
+	}
+	/* values longer than 4 bytes go after the old end, then the new IFD */
+	b->pos = b->size + (b->size & 1);
+	uint8_t zero = 0;
+	if (b->size & 1)
+		buf_write(b, &zero, 1);
+	for (int i = 0; i < tags->n; i++) {
+		Tag *t = &sorted[i];
+		uint8_t *e = raw[count++];
+		e[0] = (uint8_t)t->id; e[1] = (uint8_t)(t->id >> 8);
+		e[2] = (uint8_t)t->type; e[3] = 0;
+		e[4] = (uint8_t)t->count; e[5] = (uint8_t)(t->count >> 8); e[6] = (uint8_t)(t->count >> 16); e[7] = (uint8_t)(t->count >> 24);
+		if (t->size <= 4)
+			memcpy(e + 8, t->data, (size_t)t->size);
+		else {
+			uint32_t at = (uint32_t)b->pos;
+			e[8] = (uint8_t)at; e[9] = (uint8_t)(at >> 8); e[10] = (uint8_t)(at >> 16); e[11] = (uint8_t)(at >> 24);
+			buf_write(b, t->data, (size_t)t->size);
+			if (t->size & 1)
+				buf_write(b, &zero, 1);
+		}
+	}
+	free(sorted);
+	/* entries sorted by id, as TIFF asks */
+	for (int i = 1; i < count; i++)
+		for (int j = i; j > 0 && rd16(raw[j - 1]) > rd16(raw[j]); j--) {
+			uint8_t t[12];
+			memcpy(t, raw[j], 12);
+			memcpy(raw[j], raw[j - 1], 12);
+			memcpy(raw[j - 1], t, 12);
+		}
+	uint32_t at = (uint32_t)b->pos;
+	put16(b, (uint16_t)count);
+	buf_write(b, raw, 12 * (size_t)count);
+	put32(b, next);
+	free(raw);
+	b->data[link] = (uint8_t)at; b->data[link + 1] = (uint8_t)(at >> 8);
+	b->data[link + 2] = (uint8_t)(at >> 16); b->data[link + 3] = (uint8_t)(at >> 24);
+	return SUCCESS;
+}
+
+/* Comments are kept as tags: the ten text comments of TIFF's baseline under their TIFF tags, every
+ * other type under the private tag 50000 + type, as its bytes. */
+#define COMMENT_LAST 244
+static int comment_tag(int type)
+{
+	static const int baseline[10] = { 315, 33432, 306, 270, 316, 271, 272, 269, 285, 305 };
+	return type < 10 ? baseline[type] : 50000 + type;
+}
+
+static TagList g_tags;       /* pending tags, L_SetTag */
+static TagList g_comments;   /* pending comments, L_SetComment, as their tags */
+
+/* --- JPEG segments */
+
+typedef struct {
+	int marker, size;
+	const uint8_t *data;
+} Segment;
+
+typedef struct {
+	Segment *items;
+	int n;
+	const uint8_t *rest; /* from the first segment that is not APPn or COM, to the end */
+	size_t restSize;
+} Segments;
+
+static int segments_read(const uint8_t *d, size_t n, Segments *s)
+{
+	memset(s, 0, sizeof *s);
+	if (n < 4 || d[0] != 0xFF || d[1] != 0xD8)
+		return ERROR_FILE_FORMAT;
+	size_t at = 2;
+	s->items = calloc(n / 4 + 1, sizeof(Segment));
+	while (at + 4 <= n && d[at] == 0xFF) {
+		int marker = d[at + 1];
+		if (!((marker >= 0xE0 && marker <= 0xEF) || marker == 0xFE))
+			break;
+		int len = (d[at + 2] << 8) | d[at + 3];
+		if (len < 2 || at + 2 + (size_t)len > n)
+			return ERROR_FILE_FORMAT;
+		s->items[s->n].marker = marker;
+		s->items[s->n].size = len - 2;
+		s->items[s->n].data = d + at + 4;
+		s->n++;
+		at += 2 + (size_t)len;
+	}
+	s->rest = d + at;
+	s->restSize = n - at;
+	return SUCCESS;
+}
+
+static void segment_write(Buf *b, int marker, const uint8_t *data, int size)
+{
+	uint8_t h[4] = { 0xFF, (uint8_t)marker, (uint8_t)((size + 2) >> 8), (uint8_t)(size + 2) };
+	buf_write(b, h, 4);
+	buf_write(b, data, (size_t)size);
+}
+
+static int is_exif(const Segment *g) { return g->marker == 0xE1 && g->size >= 6 && memcmp(g->data, "Exif\0\0", 6) == 0; }
+
+/* --- marker lists; their handles are small positive numbers, as the managed side keeps them in Int32 */
+
+typedef struct {
+	int marker, size;
+	uint8_t *data;
+} Marker;
+
+typedef struct {
+	Marker *items;
+	int n;
+} MarkerList;
+
+static MarkerList **g_markerLists;
+static int g_nMarkerLists;
+static MarkerList *g_markers; /* pending markers, L_SetMarkers */
+
+static MarkerList *markers_of(intptr_t h)
+{
+	return (h > 0 && h <= g_nMarkerLists) ? g_markerLists[h - 1] : NULL;
+}
+
+static int markers_insert(MarkerList *l, int index, int marker, int size, const uint8_t *data)
+{
+	if (!l || index < 0 || index > l->n || size < 0 || size > 65533 || marker < 0 || marker > 0xFF)
+		return ERROR_INV_PARAMETER;
+	Marker *items = realloc(l->items, sizeof *items * (size_t)(l->n + 1));
+	if (!items)
+		return ERROR_NO_MEMORY;
+	l->items = items;
+	memmove(items + index + 1, items + index, sizeof *items * (size_t)(l->n - index));
+	items[index].marker = marker;
+	items[index].size = size;
+	items[index].data = malloc((size_t)size + 1);
+	if (size)
+		memcpy(items[index].data, data, (size_t)size);
+	l->n++;
+	return SUCCESS;
+}
+
+static void markers_free(MarkerList *l)
+{
+	if (!l)
+		return;
+	for (int i = 0; i < l->n; i++)
+		free(l->items[i].data);
+	free(l->items);
+	free(l);
+}
+
+static MarkerList *markers_copy(const MarkerList *l)
+{
+	MarkerList *c = calloc(1, sizeof *c);
+	for (int i = 0; l && i < l->n; i++)
+		markers_insert(c, i, l->items[i].marker, l->items[i].size, l->items[i].data);
+	return c;
+}
+
+static int32_t markers_handle(MarkerList *l)
+{
+	for (int i = 0; i < g_nMarkerLists; i++)
+		if (!g_markerLists[i]) {
+			g_markerLists[i] = l;
+			return i + 1;
+		}
+	MarkerList **n = realloc(g_markerLists, sizeof *n * (size_t)(g_nMarkerLists + 16));
+	if (!n)
+		return 0;
+	memset(n + g_nMarkerLists, 0, sizeof *n * 16);
+	g_markerLists = n;
+	g_markerLists[g_nMarkerLists] = l;
+	g_nMarkerLists += 16;
+	return g_nMarkerLists - 15;
+}
+
+API int32_t L_CreateMarkers(int32_t *h)
+{
+	MarkerList *l = calloc(1, sizeof *l);
+	if (!l || !(*h = markers_handle(l))) {
+		free(l);
+		return ERROR_NO_MEMORY;
+	}
+	return SUCCESS;
+}
+
+API int32_t L_FreeMarkers(intptr_t h)
+{
+	MarkerList *l = markers_of(h);
+	if (!l)
+		return ERROR_INV_PARAMETER;
+	markers_free(l);
+	g_markerLists[h - 1] = NULL;
+	return SUCCESS;
+}
+
+API int32_t L_InsertMarker(intptr_t h, int32_t index, int32_t marker, int32_t size, const uint8_t *data)
+{
+	return markers_insert(markers_of(h), index, marker, size, data);
+}
+
+/* Deletes the first count markers with that id; a negative count deletes them all. */
+API int32_t L_DeleteMarker(intptr_t h, int32_t marker, int32_t count)
+{
+	MarkerList *l = markers_of(h);
+	if (!l)
+		return ERROR_INV_PARAMETER;
+	for (int i = 0; i < l->n && count != 0;) {
+		if (l->items[i].marker == marker) {
+			free(l->items[i].data);
+			memmove(l->items + i, l->items + i + 1, sizeof(Marker) * (size_t)(l->n - i - 1));
+			l->n--;
+			count--;
+		} else
+			i++;
+	}
+	return SUCCESS;
+}
+
+API int32_t L_GetMarkerCount(intptr_t h, int32_t *count)
+{
+	MarkerList *l = markers_of(h);
+	if (!l)
+		return ERROR_INV_PARAMETER;
+	*count = l->n;
+	return SUCCESS;
+}
+
+/* Without a buffer, gives the id and the size of the marker at index; with one, also its data. */
+API int32_t L_GetMarker(intptr_t h, int32_t index, int32_t *marker, int32_t *size, uint8_t *data)
+{
+	MarkerList *l = markers_of(h);
+	if (!l || index < 0 || index >= l->n)
+		return ERROR_INV_PARAMETER;
+	*marker = l->items[index].marker;
+	if (data)
+		memcpy(data, l->items[index].data, (size_t)(*size < l->items[index].size ? *size : l->items[index].size));
+	*size = l->items[index].size;
+	return SUCCESS;
+}
+
+/* The markers that the next JPEG save writes: a copy of the list, or none for 0. */
+API int32_t L_SetMarkers(intptr_t h, int32_t flags)
+{
+	MarkerList *l = markers_of(h);
+	if (h && !l)
+		return ERROR_INV_PARAMETER;
+	markers_free(g_markers);
+	g_markers = l ? markers_copy(l) : NULL;
+	return SUCCESS;
+}
+
+/* A new list, that the caller frees, with the pending markers; 0 when there are none. */
+API int32_t L_GetMarkers(int32_t *h, int32_t flags)
+{
+	*h = 0;
+	if (g_markers && g_markers->n) {
+		MarkerList *c = markers_copy(g_markers);
+		if (!(*h = markers_handle(c))) {
+			markers_free(c);
+			return ERROR_NO_MEMORY;
+		}
+	}
+	return SUCCESS;
+}
+
+/* --- tags and comments of files */
+
+/* The metadata tags of a page of a file: a TIFF's IFD, or the Exif segment of a JPEG. */
+static int file_tags(const uint8_t *d, size_t n, int page, TagList *out)
+{
+	memset(out, 0, sizeof *out);
+	switch (detect(d, n)) {
+	case FILE_TIF:
+		return ifd_read(d, n, page - 1, out);
+	case FILE_JFIF: {
+		Segments s;
+		int ret = segments_read(d, n, &s);
+		for (int i = 0; ret == SUCCESS && i < s.n; i++)
+			if (is_exif(&s.items[i])) {
+				ret = ifd_read(s.items[i].data + 6, (size_t)s.items[i].size - 6, 0, out);
+				break;
+			}
+		free(s.items);
+		return page == 1 ? ret : ERROR_INV_RANGE;
+	}
+	case 0:
+		return ERROR_FILE_FORMAT;
+	default:
+		return SUCCESS;
+	}
+}
+
+static int read_file_tags(const uint16_t *file, const LOADFILEOPTION *lo, TagList *out)
+{
+	char *name = utf8_of(file);
+	Buf b;
+	int ret = name ? read_all(name, &b) : ERROR_INV_PARAMETER;
+	free(name);
+	if (ret != SUCCESS)
+		return ret;
+	ret = file_tags(b.data, b.size, (lo && lo->PageNumber > 0) ? lo->PageNumber : 1, out);
+	free(b.data);
+	return ret;
+}
+
+/* The two-step read of the managed side: with no buffer, the size; with one, the data. */
+static int32_t give(const Tag *t, void *buffer, int32_t length)
+{
+	if (!t)
+		return 0;
+	if (!buffer)
+		return t->size;
+	int32_t k = length < t->size ? length : t->size;
+	memcpy(buffer, t->data, (size_t)k);
+	return k;
+}
+
+API int32_t L_SetComment(int32_t type, const void *data, int32_t length)
+{
+	if (type < 0 || type > COMMENT_LAST || length < 0)
+		return ERROR_INV_PARAMETER;
+	return tags_set(&g_comments, comment_tag(type), data ? 7 : 0, data ? length : 0, data);
+}
+
+API int32_t L_GetComment(int32_t type, void *buffer, int32_t length)
+{
+	if (type < 0 || type > COMMENT_LAST)
+		return ERROR_INV_PARAMETER;
+	return give(tags_find(&g_comments, comment_tag(type)), buffer, length);
+}
+
+API int32_t L_ReadFileComment(const uint16_t *file, int32_t type, void *buffer, int32_t length, LOADFILEOPTION *lo)
+{
+	if (type < 0 || type > COMMENT_LAST)
+		return ERROR_INV_PARAMETER;
+	TagList l;
+	int ret = read_file_tags(file, lo, &l);
+	if (ret == SUCCESS)
+		ret = give(tags_find(&l, comment_tag(type)), buffer, length);
+	tags_clear(&l);
+	return ret;
+}
+
+/* (id, 0, 0, NULL) removes a pending tag. */
+API int32_t L_SetTag(int16_t id, int16_t type, int32_t count, const void *data)
+{
+	int tag = (uint16_t)id;
+	if (type == 0 && count == 0 && !data)
+		return tags_set(&g_tags, tag, 0, 0, NULL);
+	if (tag == 0 || type_size(type) == 0 || count < 0 || (count > 0 && !data))
+		return ERROR_INV_PARAMETER;
+	return tags_set(&g_tags, tag, type, count, data);
+}
+
+API int32_t L_GetTag(int16_t id, int16_t *type, int32_t *count, void *data)
+{
+	Tag *t = tags_find(&g_tags, (uint16_t)id);
+	if (t) {
+		*type = (int16_t)t->type;
+		*count = t->count;
+	}
+	return give(t, data, t ? t->size : 0);
+}
+
+API int32_t L_ReadFileTag(const uint16_t *file, int16_t id, int16_t *type, int32_t *count, void *data, LOADFILEOPTION *lo)
+{
+	TagList l;
+	int ret = read_file_tags(file, lo, &l);
+	if (ret == SUCCESS) {
+		Tag *t = tags_find(&l, (uint16_t)id);
+		if (t) {
+			*type = (int16_t)t->type;
+			*count = t->count;
+		}
+		ret = give(t, data, t ? t->size : 0);
+	}
+	tags_clear(&l);
+	return ret;
+}
+
+/* The pending comments and tags, as the file gets them: comments first, a tag of the same id wins. */
+static void pending_tags(TagList *out, int comments, int tags)
+{
+	memset(out, 0, sizeof *out);
+	for (int i = 0; comments && i < g_comments.n; i++) {
+		Tag *t = &g_comments.items[i];
+		/* the baseline text comments are ASCII tags */
+		tags_set(out, t->id, t->id < 50000 ? 2 : 7, t->size, t->data);
+	}
+	for (int i = 0; tags && i < g_tags.n; i++)
+		tags_set(out, g_tags.items[i].id, g_tags.items[i].type, g_tags.items[i].count, g_tags.items[i].data);
+}
+
+/* A JPEG with its Exif segment made of the given tags (merged with the one it has) and the
+ * markers inserted after its first APP0. */
+static int jpeg_with(const uint8_t *d, size_t n, const TagList *tags, const MarkerList *markers, Buf *out)
+{
+	Segments s;
+	int ret = segments_read(d, n, &s);
+	if (ret != SUCCESS) {
+		free(s.items);
+		return ret;
+	}
+	TagList merged = { 0 };
+	int exif = -1;
+	for (int i = 0; i < s.n; i++)
+		if (is_exif(&s.items[i])) {
+			exif = i;
+			ifd_read(s.items[i].data + 6, (size_t)s.items[i].size - 6, 0, &merged);
+			break;
+		}
+	for (int i = 0; tags && i < tags->n; i++)
+		tags_set(&merged, tags->items[i].id, tags->items[i].type, tags->items[i].count, tags->items[i].data);
+	Buf tiff = { 0 };
+	if (merged.n) {
+		static const uint8_t empty[14] = { 'I', 'I', 42, 0, 8, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
+		buf_write(&tiff, empty, sizeof empty);
+		ret = ifd_add(&tiff, 0, &merged);
+	}
+	memset(out, 0, sizeof *out);
+	buf_write(out, "\xFF\xD8", 2);
+	int i = 0;
+	if (s.n && s.items[0].marker == 0xE0)
+		for (; i < 1; i++)
+			segment_write(out, s.items[i].marker, s.items[i].data, s.items[i].size);
+	if (tiff.size && ret == SUCCESS) {
+		if (tiff.size + 6 > 65533)
+			ret = ERROR_INV_PARAMETER;
+		uint8_t *seg = malloc(tiff.size + 6);
+		memcpy(seg, "Exif\0\0", 6);
+		memcpy(seg + 6, tiff.data, tiff.size);
+		segment_write(out, 0xE1, seg, (int)tiff.size + 6);
+		free(seg);
+	}
+	for (int k = 0; markers && k < markers->n; k++)
+		segment_write(out, markers->items[k].marker, markers->items[k].data, markers->items[k].size);
+	for (; i < s.n; i++)
+		if (i != exif || !tiff.size)
+			segment_write(out, s.items[i].marker, s.items[i].data, s.items[i].size);
+	buf_write(out, s.rest, s.restSize);
+	free(tiff.data);
+	tags_clear(&merged);
+	free(s.items);
+	return ret;
+}
+
+/* Puts the pending comments, tags or markers (flags 1, 2, 4) into a page of an existing file. */
+static int write_metadata(const char *name, int page, int flags)
+{
+	Buf b, o = { 0 };
+	int ret = read_all(name, &b);
+	if (ret != SUCCESS)
+		return ret;
+	TagList tags;
+	pending_tags(&tags, flags & 1, flags & 2);
+	switch (detect(b.data, b.size)) {
+	case FILE_TIF:
+		ret = ifd_add(&b, page - 1, &tags);
+		o = b;
+		b.data = NULL;
+		break;
+	case FILE_JFIF:
+		ret = page == 1 ? jpeg_with(b.data, b.size, &tags, (flags & 4) ? g_markers : NULL, &o) : ERROR_INV_RANGE;
+		break;
+	case 0:
+		ret = ERROR_FILE_FORMAT;
+		break;
+	default:
+		ret = ERROR_FEATURE_NOT_SUPPORTED;
+		break;
+	}
+	if (ret == SUCCESS)
+		ret = write_all(name, &o);
+	tags_clear(&tags);
+	free(b.data);
+	free(o.data);
+	return ret;
+}
+
+static int write_metadata16(const uint16_t *file, const SAVEFILEOPTION *so, int flags)
+{
+	char *name = utf8_of(file);
+	int page = (so && so->PageNumber > 0) ? so->PageNumber : 1;
+	int ret = name ? write_metadata(name, page, flags) : ERROR_INV_PARAMETER;
+	free(name);
+	return ret;
+}
+
+API int32_t L_WriteFileComment(const uint16_t *file, SAVEFILEOPTION *so) { return write_metadata16(file, so, 1); }
+API int32_t L_WriteFileTag(const uint16_t *file, SAVEFILEOPTION *so) { return write_metadata16(file, so, 2); }
+
+API int32_t L_WriteFileMetaData(const char *file, int32_t flags, SAVEFILEOPTION *so)
+{
+	(void)so;
+	if (!file)
+		return ERROR_INV_PARAMETER;
+	return write_metadata(file, 1, flags & 7);
+}
+
+/* --- extensions of a JPEG: the JFXX thumbnail is its stamp, each APP2 segment that starts with
+ * "FPXR\0" holds the bytes of an audio stream */
+
+typedef struct {
+	int32_t uSize, uFlags, uCount, aList;
+	Img stamp;
+	int hasStamp;
+	uint8_t **audio;
+	int32_t *audioSize;
+} ExtensionList;
+
+#define EXTENSION_STAMP 1
+#define EXTENSION_AUDIO 2
+#define L_ERROR_NO_AUDIO -802
+
+API int32_t L_ReadFileExtensions(const char *file, ExtensionList **list, LOADFILEOPTION *lo)
+{
+	(void)lo;
+	*list = NULL;
+	Buf b;
+	int ret = read_all(file, &b);
+	if (ret != SUCCESS)
+		return ret;
+	if (detect(b.data, b.size) != FILE_JFIF) {
+		ret = detect(b.data, b.size) ? SUCCESS : ERROR_FILE_FORMAT;
+		free(b.data);
+		return ret;
+	}
+	ExtensionList *l = calloc(1, sizeof *l);
+	l->uSize = 16;
+	l->hasStamp = jpeg_decode(b.data, b.size, NULL, NULL, &l->stamp) == SUCCESS;
+	Segments s;
+	if (segments_read(b.data, b.size, &s) == SUCCESS) {
+		l->audio = calloc((size_t)s.n + 1, sizeof *l->audio);
+		l->audioSize = calloc((size_t)s.n + 1, sizeof *l->audioSize);
+		for (int i = 0; i < s.n; i++)
+			if (s.items[i].marker == 0xE2 && s.items[i].size >= 5 && memcmp(s.items[i].data, "FPXR\0", 5) == 0) {
+				int size = s.items[i].size - 5;
+				l->audio[l->uCount] = malloc((size_t)size + 1);
+				memcpy(l->audio[l->uCount], s.items[i].data + 5, (size_t)size);
+				l->audioSize[l->uCount++] = size;
+			}
+	}
+	free(s.items);
+	free(b.data);
+	l->uFlags = (l->hasStamp ? EXTENSION_STAMP : 0) | (l->uCount ? EXTENSION_AUDIO : 0);
+	if (!l->uFlags) {
+		free(l->audio);
+		free(l->audioSize);
+		free(l);
+		return SUCCESS;
+	}
+	*list = l;
+	return SUCCESS;
+}
+
+API int32_t L_FreeExtensions(ExtensionList *l)
+{
+	if (!l)
+		return ERROR_INV_PARAMETER;
+	if (l->hasStamp)
+		img_free(&l->stamp);
+	for (int i = 0; i < l->uCount; i++)
+		free(l->audio[i]);
+	free(l->audio);
+	free(l->audioSize);
+	free(l);
+	return SUCCESS;
+}
+
+API int32_t L_LoadExtensionStamp(ExtensionList *l, BITMAPHANDLE *bitmap)
+{
+	if (!l || !bitmap)
+		return ERROR_INV_PARAMETER;
+	if (!l->hasStamp)
+		return ERROR_NO_STAMP;
+	Img c = l->stamp;
+	c.data = malloc((size_t)c.bpl * (size_t)c.h);
+	memcpy(c.data, l->stamp.data, (size_t)c.bpl * (size_t)c.h);
+	return store_put(&c, bitmap);
+}
+
+/* The buffer stays the list's. */
+API int32_t L_GetExtensionAudio(ExtensionList *l, int32_t stream, uint8_t **buffer, int32_t *size)
+{
+	if (!l)
+		return ERROR_INV_PARAMETER;
+	if (stream < 0 || stream >= l->uCount)
+		return L_ERROR_NO_AUDIO;
+	*buffer = l->audio[stream];
+	*size = l->audioSize[stream];
+	return SUCCESS;
+}
+
+/* --- transform */
+
+typedef int (*MARKERWRITER)(int32_t, int32_t, const uint8_t *, void *);
+typedef int (*TRANSFORMFILECALLBACK)(int32_t, int32_t, const uint8_t *, void *, int32_t, MARKERWRITER, void *);
+typedef void *(*STATUSCALLBACK)(int32_t, void *);
+
+static void *g_status;
+static void *g_statusUser;
+
+API void *L_GetStatusCallBack(void **user)
+{
+	if (user)
+		*user = g_statusUser;
+	return g_status;
+}
+
+API void *L_SetStatusCallBack(void *cb, void *user)
+{
+	void *old = g_status;
+	g_status = cb;
+	g_statusUser = user;
+	return old;
+}
+
+/* The markers of the transformed file, written by the callback's writer. */
+static int transform_writer(int32_t marker, int32_t size, const uint8_t *data, void *user)
+{
+	MarkerList *l = user;
+	return markers_insert(l, l->n, marker, size, data);
+}
+
+API int32_t L_MarkerCallbackProxy(MARKERWRITER writer, int32_t marker, int32_t size, const uint8_t *data, void *user)
+{
+	if (!writer)
+		return ERROR_INV_PARAMETER;
+	return writer(marker, size, data, user);
+}
+
+/* Flip (1) turns the image upside down, reverse (2) mirrors it, then 4, 8 or 12 rotate it by 90,
+ * 180 or 270 degrees clockwise. */
+static int img_transform(const Img *src, Img *dst, int transform)
+{
+	int rot = transform & 12;
+	int w = (rot == 4 || rot == 12) ? src->h : src->w, h = (rot == 4 || rot == 12) ? src->w : src->h;
+	Img d = *src;
+	d.data = NULL;
+	if (img_alloc(&d, w, h, src->bpp) != SUCCESS)
+		return ERROR_NO_MEMORY;
+	for (int y = 0; y < src->h; y++)
+		for (int x = 0; x < src->w; x++) {
+			int fx = (transform & 2) ? src->w - 1 - x : x, fy = (transform & 1) ? src->h - 1 - y : y;
+			int tx = fx, ty = fy;
+			if (rot == 4) { tx = src->h - 1 - fy; ty = fx; }
+			else if (rot == 8) { tx = src->w - 1 - fx; ty = src->h - 1 - fy; }
+			else if (rot == 12) { tx = fy; ty = src->w - 1 - fx; }
+			raw_set(&d, tx, ty, raw_get(src, x, y));
+		}
+	*dst = d;
+	return SUCCESS;
+}
+
+
 /* ------------------------------------------------------------------ save */
 
 API int32_t L_GetDefaultSaveFileOption(SAVEFILEOPTION *so, int32_t size)
@@ -1998,7 +2819,7 @@ static int encode(int format, Img **pages, int *fmts, int n, int q, const SAVEFI
 {
 	switch (format) {
 	case FILE_BMP: return bmp_encode(pages[0], b);
-	case FILE_JFIF: return jpeg_encode(pages[0], b, q, stamp);
+	case FILE_JFIF: return jpeg_encode(pages[0], b, q, stamp, 1);
 	case FILE_GIF: return gif_encode(pages, n, b, so ? so->GlobalWidth : 0, so ? so->GlobalHeight : 0);
 	default: return tiff_encode(pages, fmts, n, b, !(so && (so->Flags & 0x8000)));
 	}
@@ -2067,6 +2888,7 @@ static int save_images(const char *name, Img **images, int n, int format, int bi
 	}
 	all = calloc((size_t)(total + n), sizeof *all);
 	fmts = calloc((size_t)(total + n), sizeof *fmts);
+	TagList *keep = calloc((size_t)(total + n), sizeof *keep), pending = { 0 };
 	int at = total;
 	if (modify && (flags & (ESO_REPLACEPAGE | ESO_INSERTPAGE))) {
 		if (page < 1 || page > total + ((flags & ESO_INSERTPAGE) ? 1 : 0)) {
@@ -2083,6 +2905,8 @@ static int save_images(const char *name, Img **images, int n, int format, int bi
 		all[slot] = calloc(1, sizeof(Img));
 		ret = decode(old.data, old.size, i, all[slot], NULL, 0);
 		fmts[slot] = all[slot]->fmt;
+		if (is_tiff_format(format))
+			ifd_read(old.data, old.size, i, &keep[slot]);
 		k++;
 	}
 	if ((flags & ESO_REPLACEPAGE) && modify)
@@ -2116,6 +2940,17 @@ static int save_images(const char *name, Img **images, int n, int format, int bi
 	if (ret == SUCCESS) {
 		Buf b = { 0 };
 		ret = encode(format, all, fmts, total + n, q, so, ret == SUCCESS ? pstamp : NULL, &b);
+		/* a save writes the pending comments and tags into its pages, the pending markers into a
+		 * JPEG, and keeps the metadata of the pages a TIFF already had */
+		if (so)
+			pending_tags(&pending, 1, 1);
+		for (int i = 0; ret == SUCCESS && is_tiff_format(format) && i < total + n; i++)
+			ret = ifd_add(&b, i, (i >= at && i < at + n) ? &pending : &keep[i]);
+		if (ret == SUCCESS && format == FILE_JFIF && so && (pending.n || (g_markers && g_markers->n))) {
+			Buf j = b;
+			ret = jpeg_with(j.data, j.size, &pending, g_markers, &b);
+			free(j.data);
+		}
 		if (ret == SUCCESS) {
 			if (out)
 				*out = b;
@@ -2127,11 +2962,15 @@ static int save_images(const char *name, Img **images, int n, int format, int bi
 			free(b.data);
 	}
 done:
-	for (int i = 0; i < total + n; i++)
+	for (int i = 0; i < total + n; i++) {
 		if (all && all[i]) {
 			img_free(all[i]);
 			free(all[i]);
 		}
+		tags_clear(&keep[i]);
+	}
+	free(keep);
+	tags_clear(&pending);
 	if (pstamp)
 		img_free(pstamp);
 	free(all);
@@ -2285,6 +3124,7 @@ API int32_t L_DeletePage(const uint16_t *file, int32_t page, int32_t flags, SAVE
 	if (ret == SUCCESS && (page < 1 || page > pr.pages || pr.pages < 2))
 		ret = ERROR_INV_RANGE;
 	int n = pr.pages - 1, k = 0;
+	TagList *keep = calloc((size_t)(n > 0 ? n : 1), sizeof *keep);
 	Img *pages = calloc((size_t)(n > 0 ? n : 1), sizeof *pages);
 	Img **ptrs = calloc((size_t)(n > 0 ? n : 1), sizeof *ptrs);
 	int *fmts = calloc((size_t)(n > 0 ? n : 1), sizeof *fmts);
@@ -2294,22 +3134,84 @@ API int32_t L_DeletePage(const uint16_t *file, int32_t page, int32_t flags, SAVE
 		ret = decode(b.data, b.size, i, &pages[k], NULL, 0);
 		fmts[k] = pages[k].fmt;
 		ptrs[k] = &pages[k];
+		if (pr.fmt != FILE_GIF)
+			ifd_read(b.data, b.size, i, &keep[k]);
 		k++;
 	}
 	if (ret == SUCCESS) {
 		Buf o = { 0 };
 		ret = pr.fmt == FILE_GIF ? gif_encode(ptrs, n, &o, pr.globalWidth, pr.globalHeight) : tiff_encode(ptrs, fmts, n, &o, 1);
+		for (int i = 0; ret == SUCCESS && pr.fmt != FILE_GIF && i < n; i++)
+			ret = ifd_add(&o, i, &keep[i]);
 		if (ret == SUCCESS)
 			ret = write_all(name, &o);
 		free(o.data);
 	}
-	for (int i = 0; i < k; i++)
+	for (int i = 0; i < k; i++) {
 		img_free(&pages[i]);
+		tags_clear(&keep[i]);
+	}
+	free(keep);
 	free(pages);
 	free(ptrs);
 	free(fmts);
 	free(b.data);
 	free(name);
+	return ret;
+}
+
+API int32_t L_TransformFile(const char *src, const char *dst, int32_t transform, TRANSFORMFILECALLBACK cb, void *user,
+	LOADFILEOPTION *lo)
+{
+	Buf b;
+	int ret = read_all(src, &b);
+	if (ret != SUCCESS)
+		return ret;
+	Probe pr;
+	Img im, t;
+	int page = (lo && lo->PageNumber > 0) ? lo->PageNumber : 1;
+	ret = decode(b.data, b.size, page - 1, &im, &pr, 0);
+	if (ret != SUCCESS) {
+		free(b.data);
+		return ret;
+	}
+	ret = img_transform(&im, &t, transform);
+	int format = im.fmt;
+	img_free(&im);
+	MarkerList out = { 0 };
+	if (ret == SUCCESS && format == FILE_JFIF) {
+		/* every APPn and COM marker goes through the callback: 1 keeps it, 5 drops it */
+		Segments s;
+		ret = segments_read(b.data, b.size, &s);
+		for (int i = 0; ret == SUCCESS && i < s.n; i++) {
+			int r = cb ? cb(s.items[i].marker, s.items[i].size, s.items[i].data, user, transform, transform_writer, &out) : SUCCESS;
+			if (r == SUCCESS)
+				ret = markers_insert(&out, out.n, s.items[i].marker, s.items[i].size, s.items[i].data);
+			else if (r != 5)
+				ret = r;
+		}
+		free(s.items);
+	}
+	free(b.data);
+	if (ret == SUCCESS) {
+		Buf o = { 0 }, j = { 0 };
+		if (format == FILE_JFIF) {
+			ret = jpeg_encode(&t, &j, 2, NULL, 0);
+			if (ret == SUCCESS)
+				ret = jpeg_with(j.data, j.size, NULL, &out, &o);
+			free(j.data);
+			if (ret == SUCCESS)
+				ret = write_all(dst, &o);
+			free(o.data);
+		} else {
+			Img *p = &t;
+			ret = save_images(dst, &p, 1, format, t.bpp, 2, NULL, NULL);
+		}
+	}
+	img_free(&t);
+	for (int i = 0; i < out.n; i++)
+		free(out.items[i].data);
+	free(out.items);
 	return ret;
 }
 

@@ -1450,7 +1450,7 @@ namespace BraraFen
 		public delegate int LEADMARKERCALLBACK(int uMarker, int uMarkerSize, System.IntPtr pMarkerData, System.IntPtr pRALNEZOUserData);
 		public delegate int LOADINFOCALLBACK(int fd, ref LOADINFO pLOADINFO, System.IntPtr pUserData);
 		public delegate int OVERLAYCALLBACK(ref FILEOVERLAYCALLBACKDATA pOverlayCallback, System.IntPtr pUserData);
-		public delegate int TRANSFORMFILECALLBACK(int uMarker, int uMarkerSize, byte[] pMarkerData, System.IntPtr pUserData, int uTransform, System.IntPtr pfnRALNEZOCallback, System.IntPtr pRALNEZOUserData);
+		public delegate int TRANSFORMFILECALLBACK(int uMarker, int uMarkerSize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=1)] byte[] pMarkerData, System.IntPtr pUserData, int uTransform, System.IntPtr pfnRALNEZOCallback, System.IntPtr pRALNEZOUserData);
 		public const   int OVERLAY_LOADCALL					 =(1);
 		public const   int OVERLAY_CALLLOAD					 =(2);
 		public const   int OVERLAY_CALLONLY					 =(3);
