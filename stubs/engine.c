@@ -943,6 +943,8 @@ typedef struct {
 
 static uint16_t rd16(const uint8_t *p) { return (uint16_t)(p[0] | (p[1] << 8)); }
 static uint32_t rd32(const uint8_t *p) { return p[0] | (p[1] << 8) | (p[2] << 16) | ((uint32_t)p[3] << 24); }
+static uint16_t get16(const uint8_t *p, int mm) { return mm ? (uint16_t)((p[0] << 8) | p[1]) : rd16(p); }
+static uint32_t get32(const uint8_t *p, int mm) { return mm ? ((uint32_t)p[0] << 24) | (p[1] << 16) | (p[2] << 8) | p[3] : rd32(p); }
 
 static int detect(const uint8_t *d, size_t n)
 {
@@ -1600,6 +1602,159 @@ static int jpeg_encode(const Img *im, Buf *b, int q, const Img *stamp, int jfif)
 
 /* --- dispatch */
 
+/* --- data of no known format, as the load-info callback describes it */
+
+#pragma pack(push, 1)
+typedef struct {
+	int32_t Format, Width, Height, BitsPerPixel, XResolution, YResolution, Offset, Flags;
+	uint8_t rgbQuad[1024];
+	int32_t rgbColorMask[3], uStripSize, nPhotoInt, nPlanarConfig;
+} LOADINFO;
+#pragma pack(pop)
+
+_Static_assert(sizeof(LOADINFO) == 1080, "LOADINFO");
+
+typedef int (*LOADINFOCALLBACK)(int32_t, LOADINFO *, void *);
+
+static LOADINFOCALLBACK g_loadInfoCallback;
+static void *g_loadInfoUser;
+static const LOADINFO *g_raw; /* the description of the data being read, while there is one */
+
+#define LOADINFO_TOPLEFT 1
+#define LOADINFO_ORDERRGB 2
+#define LOADINFO_WHITEONBLACK 4
+#define LOADINFO_LSB 8
+#define LOADINFO_PAD4 2048
+#define LOADINFO_PALETTE 4096
+#define LOADINFO_ORDERGRAY 16384
+
+/* Uncompressed rows from Offset: bottom-up unless TOPLEFT, DWORD-padded with PAD4, BGR unless
+ * ORDERRGB; 1-bit data is black on white unless WHITEONBLACK; palette images take rgbQuad with
+ * PALETTE, else gray levels. */
+static int raw_decode(const uint8_t *d, size_t n, const LOADINFO *li, Img *im, Probe *pr)
+{
+	int w = li->Width, h = li->Height, bpp = li->BitsPerPixel;
+	if (w <= 0 || h <= 0 || li->Offset < 0 || (bpp != 1 && bpp != 4 && bpp != 8 && bpp != 24 && bpp != 32))
+		return ERROR_INV_PARAMETER;
+	size_t rowBytes = (li->Flags & LOADINFO_PAD4) ? (size_t)bpl_of(w, bpp) : ((size_t)w * (size_t)bpp + 7) / 8;
+	if ((size_t)li->Offset + rowBytes * (size_t)h > n)
+		return ERROR_FILE_READ;
+	if (pr) {
+		pr->fmt = li->Format;
+		pr->name = "RAW";
+		pr->compression = "Uncompressed";
+		pr->bpp = bpp;
+		pr->order = (li->Flags & LOADINFO_ORDERGRAY) ? ORDER_GRAY : (li->Flags & LOADINFO_ORDERRGB) ? ORDER_RGB : ORDER_BGR;
+		pr->pages = 1;
+	}
+	if (!im)
+		return SUCCESS;
+	memset(im, 0, sizeof *im);
+	if (img_alloc(im, w, h, bpp) != SUCCESS)
+		return ERROR_NO_MEMORY;
+	im->order = (li->Flags & LOADINFO_ORDERRGB) && bpp > 8 ? ORDER_RGB : ORDER_BGR;
+	im->xres = li->XResolution;
+	im->yres = li->YResolution;
+	if (bpp <= 8) {
+		if (li->Flags & LOADINFO_PALETTE) {
+			im->ncolors = 1 << bpp;
+			memcpy(im->pal, li->rgbQuad, 4 * (size_t)im->ncolors);
+		} else {
+			set_gray_palette(im);
+			im->order = ORDER_GRAY;
+			if (bpp == 1 && !(li->Flags & LOADINFO_WHITEONBLACK)) {
+				memset(im->pal, 255, 3);
+				memset(im->pal + 4, 0, 3);
+				im->order = ORDER_BGR;
+			}
+		}
+	}
+	for (int y = 0; y < h; y++) {
+		const uint8_t *src = d + li->Offset + (size_t)((li->Flags & LOADINFO_TOPLEFT) ? y : h - 1 - y) * rowBytes;
+		uint8_t *row = im->data + (size_t)y * im->bpl;
+		memcpy(row, src, rowBytes);
+		if (bpp == 1 && (li->Flags & LOADINFO_LSB))
+			for (size_t k = 0; k < rowBytes; k++) {
+				uint8_t v = row[k], r = 0;
+				for (int b = 0; b < 8; b++)
+					if (v & (1 << b))
+						r |= (uint8_t)(0x80 >> b);
+				row[k] = r;
+			}
+	}
+	return SUCCESS;
+}
+
+/* --- codec filters: IgnoreFilters names the formats (as FILEINFO.Name gives them) that no longer load */
+
+static char g_ignored[1024];
+static char g_preloaded[1024];
+
+static const char *format_name(int kind)
+{
+	switch (kind) {
+	case FILE_BMP: return "BMP";
+	case FILE_TIF: return "TIFF";
+	case FILE_GIF: return "GIF";
+	case FILE_JFIF: return "JPEG";
+	default: return "";
+	}
+}
+
+static int in_list(const char *list, const char *name)
+{
+	size_t len = strlen(name);
+	for (const char *p = list; *p;) {
+		const char *end = strchr(p, ',');
+		size_t k = end ? (size_t)(end - p) : strlen(p);
+		if (k == len && strncasecmp(p, name, k) == 0)
+			return 1;
+		p += k + (end ? 1 : 0);
+	}
+	return 0;
+}
+
+static int known_list(const char *list)
+{
+	char name[64];
+	for (const char *p = list; *p;) {
+		const char *end = strchr(p, ',');
+		size_t k = end ? (size_t)(end - p) : strlen(p);
+		snprintf(name, sizeof name, "%.*s", (int)(k < 63 ? k : 63), p);
+		if (!in_list("BMP,TIFF,GIF,JPEG", name))
+			return 0;
+		p += k + (end ? 1 : 0);
+	}
+	return 1;
+}
+
+/* The format of data as the loads see it: 0 when unknown or ignored. */
+static int loadable(const uint8_t *d, size_t n)
+{
+	int kind = detect(d, n);
+	return (kind && in_list(g_ignored, format_name(kind))) ? 0 : kind;
+}
+
+API int32_t L_IgnoreFilters(const uint16_t *filters)
+{
+	char *list = utf8_of(filters);
+	if (!list || strlen(list) >= sizeof g_ignored || !known_list(list)) {
+		free(list);
+		return ERROR_INV_PARAMETER;
+	}
+	strcpy(g_ignored, list);
+	free(list);
+	return SUCCESS;
+}
+
+API int32_t L_PreLoadFilters(int32_t fixedFilters, int32_t cachedFilters, const char *filters)
+{
+	if (fixedFilters < 0 || cachedFilters < 0 || !filters || strlen(filters) >= sizeof g_preloaded || !known_list(filters))
+		return ERROR_INV_PARAMETER;
+	strcpy(g_preloaded, filters);
+	return SUCCESS;
+}
+
 /* Probes a file; page is 0-based. With im, also reads that page. */
 static int decode(const uint8_t *d, size_t n, int page, Img *im, Probe *pr, int keepViewPerspective)
 {
@@ -1608,7 +1763,7 @@ static int decode(const uint8_t *d, size_t n, int page, Img *im, Probe *pr, int 
 		pr = &local;
 	memset(pr, 0, sizeof *pr);
 	int ret;
-	switch (detect(d, n)) {
+	switch (loadable(d, n)) {
 	case FILE_BMP:
 		ret = bmp_decode(d, n, im, pr, keepViewPerspective);
 		if (ret == SUCCESS && page != 0) {
@@ -1621,7 +1776,13 @@ static int decode(const uint8_t *d, size_t n, int page, Img *im, Probe *pr, int 
 	case FILE_JFIF:
 		ret = page == 0 ? jpeg_decode(d, n, im, pr, NULL) : ERROR_INV_RANGE;
 		break;
-	default: return ERROR_FILE_FORMAT;
+	default:
+		if (!g_raw)
+			return ERROR_FILE_FORMAT;
+		ret = raw_decode(d, n, g_raw, page == 0 ? im : NULL, pr);
+		if (ret == SUCCESS && page != 0)
+			ret = ERROR_INV_RANGE;
+		break;
 	}
 	if (ret == SUCCESS && im)
 		im->fmt = pr->fmt;
@@ -1717,14 +1878,26 @@ static int load_page(const uint8_t *d, size_t n, int page, int bits, int order, 
 	return SUCCESS;
 }
 
-static FILEREADCALLBACK g_loadInfoDummy;
-static void *g_loadInfoCallback;
+/* For data of no known format, asks the load-info callback to describe it; the description holds
+ * until the load or info call returns. */
+static int describe(const uint8_t *d, size_t n, LOADINFO *li)
+{
+	if (loadable(d, n))
+		return SUCCESS;
+	if (!g_loadInfoCallback)
+		return ERROR_FILE_FORMAT;
+	memset(li, 0, sizeof *li);
+	int ret = g_loadInfoCallback(0, li, g_loadInfoUser);
+	if (ret == SUCCESS)
+		g_raw = li;
+	return ret;
+}
 
 /* Loads the pages of a whole file held in memory: from loadOptions' page (1 when absent) to the
  * last one with LOADFILE_ALLPAGES. Without a callback the first page goes into *bitmap. With one,
  * each page is delivered in row blocks to the callback, in a bitmap and file info of the
  * stand-in's own; the callback may keep the page (it zeroes the bitmap) or stop the load. */
-static int load_pages(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits, int order, int flags,
+static int load_known(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits, int order, int flags,
 	FILEREADCALLBACK cb, void *user, const LOADFILEOPTION *lo, FILEINFO *fiIn, const int *rect)
 {
 	Probe pr;
@@ -1779,6 +1952,17 @@ static int load_pages(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits
 	}
 	if (ret == SUCCESS && !(bitmap->Flags & 1))
 		*bitmap = own;
+	return ret;
+}
+
+static int load_pages(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits, int order, int flags,
+	FILEREADCALLBACK cb, void *user, const LOADFILEOPTION *lo, FILEINFO *fiIn, const int *rect)
+{
+	LOADINFO li;
+	int ret = describe(d, n, &li);
+	if (ret == SUCCESS)
+		ret = load_known(d, n, bitmap, bits, order, flags, cb, user, lo, fiIn, rect);
+	g_raw = NULL;
 	return ret;
 }
 
@@ -1859,7 +2043,19 @@ API int32_t L_LoadBitmapResize(const char *file, BITMAPHANDLE *bitmap, int32_t w
 
 /* --- file info */
 
+static int info_known(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const LOADFILEOPTION *lo);
+
 static int info_of(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const LOADFILEOPTION *lo)
+{
+	LOADINFO li;
+	int ret = describe(d, n, &li);
+	if (ret == SUCCESS)
+		ret = info_known(d, n, fi, flags, lo);
+	g_raw = NULL;
+	return ret;
+}
+
+static int info_known(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const LOADFILEOPTION *lo)
 {
 	Probe pr;
 	Img im;
@@ -1906,16 +2102,16 @@ API int32_t L_GetDefaultLoadFileOption(LOADFILEOPTION *lo, int32_t size)
 	return SUCCESS;
 }
 
-API void *L_SetLoadInfoCallback(void *cb, void *user)
+API void *L_SetLoadInfoCallback(LOADINFOCALLBACK cb, void *user)
 {
-	(void)user;
-	(void)g_loadInfoDummy;
-	void *old = g_loadInfoCallback;
+	void *old = (void *)g_loadInfoCallback;
 	g_loadInfoCallback = cb;
+	g_loadInfoUser = user;
 	return old;
 }
 
-/* --- feed load: the data is gathered and loaded when the feed stops */
+/* --- feed load: the data is gathered and loaded as soon as it makes a whole file, or else when the
+ * feed stops */
 
 typedef struct {
 	Buf data;
@@ -1923,8 +2119,50 @@ typedef struct {
 	FILEREADCALLBACK cb;
 	void *user;
 	LOADFILEOPTION lo;
-	int hasLo;
+	int hasLo, done;
 } Feed;
+
+/* True when the data is a whole file of a known format: every page of it reads. */
+static int whole(const uint8_t *d, size_t n)
+{
+	Probe pr;
+	switch (loadable(d, n)) {
+	case FILE_BMP: return n >= 54 && n >= rd32(d + 2);
+	case FILE_JFIF: if (n < 4 || d[n - 2] != 0xFF || d[n - 1] != 0xD9) return 0; break;
+	case FILE_GIF: if (d[n - 1] != 0x3B) return 0; break;
+	case FILE_TIF: {
+		/* every IFD of the chain is there, the last one ending it */
+		int mm = d[0] == 'M', pages = 0;
+		for (uint32_t off = get32(d + 4, mm); off; pages++) {
+			if (pages > 65535 || (size_t)off + 2 > n || (size_t)off + 6 + 12u * get16(d + off, mm) > n)
+				return 0;
+			off = get32(d + off + 2 + 12 * get16(d + off, mm), mm);
+		}
+		break;
+	}
+	default: return 0;
+	}
+	if (decode(d, n, 0, NULL, &pr, 0) != SUCCESS)
+		return 0;
+	for (int p = 0; p < pr.pages; p++) {
+		Img im;
+		if (decode(d, n, p, &im, NULL, 0) != SUCCESS)
+			return 0;
+		img_free(&im);
+	}
+	return 1;
+}
+
+static int feed_load(Feed *f)
+{
+	BITMAPHANDLE bitmap;
+	memset(&bitmap, 0, sizeof bitmap);
+	f->done = 1;
+	int ret = load_pages(f->data.data, f->data.size, &bitmap, f->bits, f->order, f->flags, f->cb, f->user,
+		f->hasLo ? &f->lo : NULL, NULL, NULL);
+	L_FreeBitmap(&bitmap);
+	return ret;
+}
 
 API int32_t L_StartFeedLoad(BITMAPHANDLE *bitmap, int32_t bits, int32_t order, int32_t flags, FILEREADCALLBACK cb,
 	void *user, Feed **phLoad, LOADFILEOPTION *lo, void *fi)
@@ -1954,18 +2192,16 @@ API int32_t L_FeedLoad(Feed *f, const uint8_t *buffer, int32_t size)
 {
 	if (!f || size < 0)
 		return ERROR_INV_PARAMETER;
-	return (size == 0 || buf_write(&f->data, buffer, (size_t)size)) ? SUCCESS : ERROR_NO_MEMORY;
+	if (size && !buf_write(&f->data, buffer, (size_t)size))
+		return ERROR_NO_MEMORY;
+	return (!f->done && whole(f->data.data, f->data.size)) ? feed_load(f) : SUCCESS;
 }
 
 API int32_t L_StopFeedLoad(Feed *f)
 {
 	if (!f)
 		return ERROR_INV_PARAMETER;
-	BITMAPHANDLE bitmap;
-	memset(&bitmap, 0, sizeof bitmap);
-	int ret = f->data.size ? load_pages(f->data.data, f->data.size, &bitmap, f->bits, f->order, f->flags, f->cb,
-		f->user, f->hasLo ? &f->lo : NULL, NULL, NULL) : ERROR_FILE_READ;
-	L_FreeBitmap(&bitmap);
+	int ret = f->done ? SUCCESS : f->data.size ? feed_load(f) : ERROR_FILE_READ;
 	free(f->data.data);
 	free(f);
 	return ret;
@@ -2039,8 +2275,6 @@ static int tags_set(TagList *l, int id, int type, int count, const void *data)
 
 static int tag_cmp(const void *a, const void *b) { return ((const Tag *)a)->id - ((const Tag *)b)->id; }
 
-static uint16_t get16(const uint8_t *p, int mm) { return mm ? (uint16_t)((p[0] << 8) | p[1]) : rd16(p); }
-static uint32_t get32(const uint8_t *p, int mm) { return mm ? ((uint32_t)p[0] << 24) | (p[1] << 16) | (p[2] << 8) | p[3] : rd32(p); }
 
 /* The offset of IFD `page` of a TIFF held in memory, and where the offset is kept; 0 if none. */
 static uint32_t ifd_offset(const uint8_t *d, size_t n, int page, size_t *link)
@@ -3294,4 +3528,182 @@ API int32_t L_2DSetViewMode(int32_t mode)
 	if (mode >= 0 && mode <= 3)
 		g_viewMode = mode;
 	return g_viewMode;
+}
+
+/* ------------------------------------------------------------------ overlays */
+
+static void *g_overlayCallback, *g_overlayUser;
+static int32_t g_overlayFlags;
+
+/* The callback that a load calls for a page that needs an overlay. None of the stand-in's formats
+ * has overlays, so it is kept and handed back. */
+API int32_t L_SetOverlayCallback(void *cb, void *user, int32_t flags)
+{
+	if (flags < 0 || flags > 4 || (cb && flags == 0))
+		return ERROR_INV_PARAMETER;
+	g_overlayCallback = cb;
+	g_overlayUser = user;
+	g_overlayFlags = flags;
+	return SUCCESS;
+}
+
+API int32_t L_GetOverlayCallback(void **cb, void **user, int32_t *flags)
+{
+	*cb = g_overlayCallback;
+	*user = g_overlayUser;
+	*flags = g_overlayFlags;
+	return SUCCESS;
+}
+
+/* ------------------------------------------------------------------ load resolutions */
+
+typedef struct {
+	int format, width, height;
+} LoadResolution;
+
+static LoadResolution *g_loadResolutions;
+static int g_nLoadResolutions;
+
+/* The sizes a file can be loaded at: one, the size of its first page, for the stand-in's formats. */
+API int32_t L_ReadLoadResolutions(const uint16_t *file, DIMENSION *dimensions, int32_t *count, LOADFILEOPTION *lo)
+{
+	FILEINFO fi;
+	memset(&fi, 0, sizeof fi);
+	int ret = L_FileInfo(file, &fi, 0, INT0_PTR(lo));
+	if (ret != SUCCESS)
+		return ret;
+	dimensions[0].nWidth = fi.Width;
+	dimensions[0].nHeight = fi.Height;
+	*count = 1;
+	return SUCCESS;
+}
+
+API int32_t L_SetLoadResolution(int32_t format, int32_t width, int32_t height)
+{
+	if (width < 0 || height < 0)
+		return ERROR_INV_PARAMETER;
+	for (int i = 0; i < g_nLoadResolutions; i++)
+		if (g_loadResolutions[i].format == format) {
+			g_loadResolutions[i].width = width;
+			g_loadResolutions[i].height = height;
+			return SUCCESS;
+		}
+	LoadResolution *n = realloc(g_loadResolutions, sizeof *n * (size_t)(g_nLoadResolutions + 1));
+	if (!n)
+		return ERROR_NO_MEMORY;
+	g_loadResolutions = n;
+	n[g_nLoadResolutions].format = format;
+	n[g_nLoadResolutions].width = width;
+	n[g_nLoadResolutions].height = height;
+	g_nLoadResolutions++;
+	return SUCCESS;
+}
+
+/* The size chosen for a format; 0 x 0, the file's own size, when none was. */
+API int32_t L_GetLoadResolution(int32_t format, int32_t *width, int32_t *height, LOADFILEOPTION *lo)
+{
+	(void)lo;
+	*width = *height = 0;
+	for (int i = 0; i < g_nLoadResolutions; i++)
+		if (g_loadResolutions[i].format == format) {
+			*width = g_loadResolutions[i].width;
+			*height = g_loadResolutions[i].height;
+		}
+	return SUCCESS;
+}
+
+/* ------------------------------------------------------------------ buffer conversion */
+
+#define CVT_SRCGRAY 1
+#define CVT_DSTGRAY 2
+#define CVT_SRCUSEBITS 4
+#define CVT_DSTUSEBITS 8
+
+typedef struct {
+	uint8_t b, g, r, reserved;
+} RGBQUAD;
+
+/* Converts a row of width pixels in place between 1, 4, 8, 16, 24 and 32 bits per pixel. Palette
+ * pixels take their colors from the palette given (gray levels with the GRAY flags or without a
+ * palette); 16-bit pixels are 5-5-5 RGB, or gray levels with the GRAY flags, whose valid bits are
+ * lowBit..highBit with the USEBITS flags; 24 and 32-bit pixels are in their order (RGB or BGR). */
+API int32_t L_ConvertBufferExt(uint8_t *buffer, int32_t width, int32_t srcBits, int32_t dstBits, int32_t srcOrder,
+	int32_t dstOrder, const RGBQUAD *srcPalette, const RGBQUAD *dstPalette, int32_t flags, int32_t lowBit, int32_t highBit)
+{
+	static const int ok[] = { 1, 4, 8, 16, 24, 32 };
+	int srcOk = 0, dstOk = 0;
+	for (int i = 0; i < 6; i++) {
+		srcOk |= ok[i] == srcBits;
+		dstOk |= ok[i] == dstBits;
+	}
+	if (!buffer || width <= 0 || !srcOk || !dstOk || lowBit < 0 || highBit > 15 || lowBit > highBit)
+		return ERROR_INV_PARAMETER;
+	int srcGray = (flags & CVT_SRCGRAY) || srcOrder == ORDER_GRAY, dstGray = (flags & CVT_DSTGRAY) || dstOrder == ORDER_GRAY;
+	int validBits = highBit - lowBit + 1;
+	uint8_t *rgb = malloc((size_t)width * 3);
+	if (!rgb)
+		return ERROR_NO_MEMORY;
+	Img src = { 0 };
+	src.w = width;
+	src.h = 1;
+	src.bpp = srcBits;
+	src.bpl = bpl_of(width, srcBits);
+	src.data = buffer;
+	for (int x = 0; x < width; x++) {
+		uint8_t *o = rgb + 3 * x;
+		uint32_t v = srcBits == 16 ? (uint32_t)(buffer[2 * x] | (buffer[2 * x + 1] << 8)) : raw_get(&src, x, 0);
+		if (srcBits <= 8) {
+			int n = 1 << srcBits;
+			if (srcPalette && !(flags & CVT_SRCGRAY)) {
+				o[0] = srcPalette[v].r; o[1] = srcPalette[v].g; o[2] = srcPalette[v].b;
+			} else
+				o[0] = o[1] = o[2] = (uint8_t)(v * 255 / (uint32_t)(n - 1));
+		} else if (srcBits == 16) {
+			if (srcGray) {
+				uint32_t max = (1u << validBits) - 1;
+				uint32_t level = (flags & CVT_SRCUSEBITS) ? (((v >> lowBit) & max) * 255 + max / 2) / max : v >> 8;
+				o[0] = o[1] = o[2] = (uint8_t)level;
+			} else {
+				o[0] = (uint8_t)(((v >> 10) & 31) * 255 / 31);
+				o[1] = (uint8_t)(((v >> 5) & 31) * 255 / 31);
+				o[2] = (uint8_t)((v & 31) * 255 / 31);
+			}
+		} else if (srcOrder == ORDER_RGB) {
+			o[0] = (uint8_t)v; o[1] = (uint8_t)(v >> 8); o[2] = (uint8_t)(v >> 16);
+		} else {
+			o[2] = (uint8_t)v; o[1] = (uint8_t)(v >> 8); o[0] = (uint8_t)(v >> 16);
+		}
+	}
+	Img dst = src;
+	dst.bpp = dstBits;
+	dst.bpl = bpl_of(width, dstBits);
+	if (dstBits <= 8) {
+		int n = 1 << dstBits;
+		dst.ncolors = n;
+		for (int i = 0; i < n; i++) {
+			if (dstPalette && !(flags & CVT_DSTGRAY)) {
+				dst.pal[i * 4] = dstPalette[i].b; dst.pal[i * 4 + 1] = dstPalette[i].g; dst.pal[i * 4 + 2] = dstPalette[i].r;
+			} else
+				dst.pal[i * 4] = dst.pal[i * 4 + 1] = dst.pal[i * 4 + 2] = (uint8_t)(i * 255 / (n - 1));
+		}
+		if (dstBits < 8)
+			memset(buffer, 0, (size_t)dst.bpl);
+	}
+	for (int x = 0; x < width; x++) {
+		const uint8_t *c = rgb + 3 * x;
+		uint32_t level = (c[0] * 299u + c[1] * 587u + c[2] * 114u + 500) / 1000;
+		if (dstBits <= 8)
+			raw_set(&dst, x, 0, (uint32_t)nearest_index(&dst, c[0], c[1], c[2]));
+		else if (dstBits == 16) {
+			uint32_t v = dstGray ? ((flags & CVT_DSTUSEBITS) ? (level * ((1u << validBits) - 1) / 255) << lowBit : level * 257)
+				: (uint32_t)(((c[0] >> 3) << 10) | ((c[1] >> 3) << 5) | (c[2] >> 3));
+			buffer[2 * x] = (uint8_t)v;
+			buffer[2 * x + 1] = (uint8_t)(v >> 8);
+		} else if (dstGray)
+			raw_set(&dst, x, 0, level | (level << 8) | (level << 16));
+		else
+			raw_set(&dst, x, 0, dstOrder == ORDER_RGB ? (c[0] | (c[1] << 8) | ((uint32_t)c[2] << 16)) : (c[2] | (c[1] << 8) | ((uint32_t)c[0] << 16)));
+	}
+	free(rgb);
+	return SUCCESS;
 }

@@ -263,6 +263,9 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			m_loadBitmap = new BITMAPHANDLE(0);
 
 			m_IOPalette = new ColorPalette(new Color[256]);
+
+			// ImageDataPath reads the download in blocks of this size.
+			m_IOBufferSize = 4096;
 		}
 
 		/// <summary>
@@ -1324,7 +1327,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						0, m_imageDataPathData.m_bufferSize, callback, null);
 
 				}
-				catch (RALNEZO.Exception ex)
+				catch (System.Exception ex)
 				{
 					// On failure the download state is reset and the target image is released, so
 					// a new ImageDataPath call is accepted afterwards.
@@ -1342,6 +1345,11 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		//called back when we've read some data successfully
 		private void ReadImageCallback(IAsyncResult asyncResult)
 		{
+			// A canceled download has no stream left: its last read has nothing to complete.
+			if (m_imageDataPathData.m_bufferedStream == null)
+			{
+				return;
+			}
 			try
 			{
 				// This completes the asynchronous read. The callback can run on a thread other
@@ -3671,17 +3679,17 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				pLoadInfo.Offset = m_loadInfoOffset;
 				pLoadInfo.Flags = m_loadInfoFlags;
 
-				// With flag 4096 the library is given a 256-entry palette, 4 bytes per entry, 1024
-				// bytes in all. IOPalette must therefore hold at least 256 colors.
+				// With flag 4096 the library is given a 256-entry palette, 4 bytes per entry (blue,
+				// green, red, 0), 1024 bytes in all. IOPalette must therefore hold at least 256 colors.
 				if ((pLoadInfo.Flags & 4096) == 4096)
 				{
 					Color [] colors = m_IOPalette.Entries;
 					int index = 0;
 					for (int i = 0; i < 256; i++)
 					{
-						pLoadInfo.rgbQuad[index] = colors[i].R;
+						pLoadInfo.rgbQuad[index] = colors[i].B;
 						pLoadInfo.rgbQuad[index + 1] = colors[i].G;
-						pLoadInfo.rgbQuad[index + 2] = colors[i].B;
+						pLoadInfo.rgbQuad[index + 2] = colors[i].R;
 						pLoadInfo.rgbQuad[index + 3] = 0;
 						index += 4;
 					}
