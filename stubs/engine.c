@@ -61,6 +61,7 @@
 
 #define LOADFILE_ALLPAGES 0x10
 #define ELO_ROTATED 0x10
+#define ELO_USEIFD 0x400
 #define ESO_SAVEWITHSTAMP 0x80
 #define ESO_REPLACEPAGE 0x400
 #define ESO_INSERTPAGE 0x800
@@ -1795,6 +1796,21 @@ static int saveable(int f) { return f == FILE_BMP || f == FILE_GIF || f == FILE_
 
 /* ------------------------------------------------------------------ load */
 
+static uint32_t ifd_offset(const uint8_t *d, size_t n, int page, size_t *link);
+
+/* The page (1-based) a load or info call reads: the TIFF page whose IFD is at loadOptions' IFD with
+ * ELO_USEIFD (0 when there is none), else loadOptions' page. */
+static int page_of(const uint8_t *d, size_t n, const LOADFILEOPTION *lo, int pages)
+{
+	if (lo && (lo->Flags & ELO_USEIFD) && loadable(d, n) == FILE_TIF) {
+		for (int p = 0; p < pages; p++)
+			if (ifd_offset(d, n, p, NULL) == (uint32_t)lo->IFD)
+				return p + 1;
+		return 0;
+	}
+	return (lo && lo->PageNumber > 0) ? lo->PageNumber : 1;
+}
+
 static void fill_info(FILEINFO *fi, const Probe *pr, const Img *im, size_t sizeDisk, int page, int totalPages)
 {
 	int keepFormat = (fi->Flags & 4096) ? fi->Format : 0;
@@ -1904,12 +1920,13 @@ static int load_known(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits
 	int ret = decode(d, n, 0, NULL, &pr, 0);
 	if (ret != SUCCESS)
 		return ret;
-	if (fiIn && (fiIn->Flags & 4096) && fiIn->Format != pr.fmt && !(is_tiff_format(fiIn->Format) && is_tiff_format(pr.fmt)))
+	/* a file info handed in names the format to load the data as */
+	if (fiIn && fiIn->Format != pr.fmt && !(is_tiff_format(fiIn->Format) && is_tiff_format(pr.fmt)))
 		return ERROR_FILE_FORMAT;
-	int first = (lo && lo->PageNumber > 0) ? lo->PageNumber : 1;
-	if (first > pr.pages)
+	int first = page_of(d, n, lo, pr.pages);
+	if (first < 1 || first > pr.pages)
 		return ERROR_INV_RANGE;
-	int last = (flags & LOADFILE_ALLPAGES) && cb ? pr.pages : first;
+	int last = (flags & LOADFILE_ALLPAGES) && cb && !(lo && (lo->Flags & ELO_USEIFD)) ? pr.pages : first;
 	int keepVp = lo && (lo->Flags & ELO_ROTATED);
 	BITMAPHANDLE own;
 	memset(&own, 0, sizeof own);
@@ -1921,6 +1938,8 @@ static int load_known(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits
 			break;
 		memset(&fi, 0, sizeof fi);
 		fill_info(&fi, &pr, &im, n, p, pr.pages);
+		if (loadable(d, n) == FILE_TIF)
+			fi.IFD = (int32_t)ifd_offset(d, n, p - 1, NULL);
 		fi.BitsPerPixel = pr.bpp;
 		if ((ret = store_put(&im, &own)) != SUCCESS)
 			break;
@@ -2059,8 +2078,10 @@ static int info_known(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const
 {
 	Probe pr;
 	Img im;
-	int page = (lo && lo->PageNumber > 0) ? lo->PageNumber : 1;
-	int ret = decode(d, n, page - 1, &im, &pr, lo && (lo->Flags & ELO_ROTATED));
+	int ret = decode(d, n, 0, NULL, &pr, 0);
+	int page = page_of(d, n, lo, pr.pages);
+	if (ret == SUCCESS)
+		ret = page < 1 ? ERROR_INV_RANGE : decode(d, n, page - 1, &im, &pr, lo && (lo->Flags & ELO_ROTATED));
 	if (ret != SUCCESS)
 		return ret;
 	if ((fi->Flags & 4096) && fi->Format != pr.fmt && !(is_tiff_format(fi->Format) && is_tiff_format(pr.fmt))) {
@@ -2068,6 +2089,8 @@ static int info_known(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const
 		return ERROR_FILE_FORMAT;
 	}
 	fill_info(fi, &pr, &im, n, page, (flags & 1) ? pr.pages : 0);
+	if (loadable(d, n) == FILE_TIF)
+		fi->IFD = (int32_t)ifd_offset(d, n, page - 1, NULL);
 	img_free(&im);
 	return SUCCESS;
 }

@@ -143,6 +143,42 @@ namespace Codecs.Tests
 		}
 
 		[Fact]
+		public void LoadIFDPreferredFormatAndViewPerspectiveTakeEffect()
+		{
+			string tiff = ThreePageTiff(), bmp = BmpFile(4, 3, 1);
+			m_codecs.GetInfo(tiff, 3, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None);
+			int ifd = m_codecs.InfoIFD;
+			Assert.True(ifd >= 8);
+
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.LoadIFD = ifd;
+				m_codecs.Load(image, tiff, PixelFormat.Format24bppRgb, 1, -1);
+				m_codecs.LoadIFD = 0;
+				Assert.Equal(1, image.FrameCount);
+				AssertPixels(image, 0, 3, 0, 0);
+
+				m_codecs.PreferredLoadImageFormat = ImageFormat.Tiff;
+				Assert.Equal(-9, Code(() => m_codecs.Load(image, bmp, PixelFormat.DontCare, 1, 1)));
+				m_codecs.PreferredLoadImageFormat = ImageFormat.Bmp;
+				m_codecs.Load(image, bmp, PixelFormat.DontCare, 1, 1);
+				m_codecs.PreferredLoadImageFormat = null;
+				Assert.Equal(1, image.FrameCount);
+
+				// a bottom-up BMP keeps its rows as they are stored, the last one first
+				m_codecs.LoadUseViewPerspective = true;
+				m_codecs.Load(image, bmp, PixelFormat.Format24bppRgb, 1, 1);
+				m_codecs.LoadUseViewPerspective = false;
+				Assert.Equal(BraraFen.Ltkrn.BOTTOM_LEFT, image.GetBitmap(0).ViewPerspective);
+				Assert.Equal(ColorAt(0, 2, 1).ToArgb(), Pixel(image, 0, 0, 0).ToArgb());
+
+				// and is saved the right way up
+				m_codecs.Load(image, m_codecs.Save(image, ImageFormat.Bmp, PixelFormat.DontCare), PixelFormat.Format24bppRgb, 1, 1);
+				AssertPixels(image, 0, 1, 0, 0);
+			}
+		}
+
+		[Fact]
 		public void LoadFromMemoryAndStreamGivesTheImageOfTheFile()
 		{
 			byte[] bytes = Bmp(9, 6, 2);
