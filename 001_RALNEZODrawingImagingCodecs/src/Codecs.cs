@@ -3349,18 +3349,31 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			m_pageCount = 0;
 			m_pages = pages;
 
-			// The library defaults are fetched first. The fields below then override only page,
-			// passes, perspective, sign and IFD.
-			L_GetDefaultLoadFileOption(ref loadOptions, 32);
+			SetupInfo(ref loadOptions, page, loadInfo);
 
 			m_paintWhileLoad = paintWhileLoad;
-
-			loadOptions.PageNumber = page;
 
 			if (m_paintWhileLoad)
 			{
 				loadOptions.Passes = m_progressivePasses;
 			}
+
+			m_pageStarted = false;
+
+			GC.KeepAlive(this);
+		}
+
+		/// <summary>
+		/// Prepares the load options of an info or metadata call, as SetupLoad does for a load,
+		/// but leaves the image and the page counters alone. ResetInfo undoes it.
+		/// </summary>
+		private void SetupInfo(ref LOADFILEOPTION loadOptions, int page, bool loadInfo)
+		{
+			// The library defaults are fetched first. The fields below (and SetupLoad, for passes)
+			// then override only page, passes, perspective, sign and IFD.
+			L_GetDefaultLoadFileOption(ref loadOptions, 32);
+
+			loadOptions.PageNumber = page;
 
 			// Flag 16 is set or cleared explicitly, so the result does not depend on the library
 			// default.
@@ -3403,53 +3416,6 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			if (m_loadIFD >= 8)
 			{
 				loadOptions.Flags |= 1024;
-				loadOptions.IFD = m_loadIFD;
-			}
-
-			m_pageStarted = false;
-
-			GC.KeepAlive(this);
-		}
-
-		/// <summary>
-		/// Prepares the load options of an info or metadata call, as SetupLoad does for a load,
-		/// but leaves the image and the page counters alone. ResetInfo undoes it.
-		/// </summary>
-		private void SetupInfo(ref LOADFILEOPTION loadOptions, int page, bool loadInfo)
-		{
-			L_GetDefaultLoadFileOption(ref loadOptions, LOADFILEOPTION_Size);
-
-			loadOptions.PageNumber = page;
-
-			if (m_loadUseViewPerspective)
-			{
-				loadOptions.Flags |= ELO_ROTATED;
-			}
-			else
-			{
-				loadOptions.Flags &= ~ELO_ROTATED;
-			}
-
-			if (m_loadSigned)
-			{
-				loadOptions.Flags |= ELO_SIGNED;
-			}
-
-			m_PCDOptions.Set();
-			m_WMFOptions.Set();
-			m_PDFOptions.Set();
-			m_J2KOptions.Set();
-			m_rasterizeOptions.Set();
-
-			if (loadInfo)
-			{
-				m_loadInfoCB = L_SetLoadInfoCallback(m_infoCallback, new IntPtr(0));
-			}
-			m_useLoadInfo = loadInfo;
-
-			if (m_loadIFD >= 8)
-			{
-				loadOptions.Flags |= ELO_USEIFD;
 				loadOptions.IFD = m_loadIFD;
 			}
 
