@@ -255,6 +255,7 @@ namespace Codecs.Tests
 			{
 				m_codecs.Load(image, BmpFile(6, 12, 1), PixelFormat.DontCare, 1, 1);
 				m_codecs.OnProgressStatus += (sender, e) => percents.Add(e.Percent);
+				m_codecs.SaveResolutionSize = new Size[] { new Size(3, 6) };
 				m_codecs.Save(image, file, ImageFormat.Bmp, PixelFormat.Format8bppIndexed, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
 			}
 
