@@ -109,14 +109,17 @@ namespace Codecs.Tests
 			}
 		}
 
-		[Fact]
-		public void AnEmptyUrlCancelsARunningDownload()
+		/// <summary>
+		/// Starts a download that stops after its first 1000 bytes, runs stop while it waits, then lets
+		/// the server finish; gives the states the download went through.
+		/// </summary>
+		private static List<ReadyState> StopADownload(CodecsComponent codecs, Bitmap image, Action stop)
 		{
 			byte[] bytes = Bmp(40, 30, 1);
 			ManualResetEventSlim release = new ManualResetEventSlim();
 			ManualResetEventSlim loading = new ManualResetEventSlim();
 			List<ReadyState> states = new List<ReadyState>();
-			m_codecs.OnReadyStateChange += (sender, e) =>
+			codecs.OnReadyStateChange += (sender, e) =>
 			{
 				lock (states)
 				{
@@ -127,20 +130,39 @@ namespace Codecs.Tests
 					loading.Set();
 				}
 			};
+			codecs.ImageDataPath(image, Serve(bytes, 1000, release));
+			Assert.True(loading.Wait(10000));
+			Thread.Sleep(300);
+
+			stop();
+			release.Set();
+			lock (states)
+			{
+				return new List<ReadyState>(states);
+			}
+		}
+
+		[Fact]
+		public void AnEmptyUrlCancelsARunningDownload()
+		{
 			using (Bitmap image = new Bitmap())
 			{
-				m_codecs.ImageDataPath(image, Serve(bytes, 1000, release));
-				Assert.True(loading.Wait(10000));
-				Thread.Sleep(300);
+				List<ReadyState> states = StopADownload(m_codecs, image, () => m_codecs.ImageDataPath(image, ""));
 
-				m_codecs.ImageDataPath(image, "");
-				release.Set();
-
-				lock (states)
-				{
-					Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Canceled, ReadyState.Ready }, states);
-				}
+				Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Canceled, ReadyState.Ready }, states);
 				Assert.Equal(ReadyState.Ready, m_codecs.ReadyState);
+				Assert.Equal(0, image.FrameCount);
+			}
+		}
+
+		[Fact]
+		public void DisposeStopsARunningDownload()
+		{
+			using (Bitmap image = new Bitmap())
+			{
+				List<ReadyState> states = StopADownload(m_codecs, image, () => m_codecs.Dispose());
+
+				Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Ready }, states);
 				Assert.Equal(0, image.FrameCount);
 			}
 		}
