@@ -912,6 +912,15 @@ static int read_all(const char *name, Buf *out)
 	return bad ? ERROR_FILE_READ : SUCCESS;
 }
 
+/* read_all for the UTF-16 name of an LPTStr parameter. */
+static int read_all16(const uint16_t *file, Buf *out)
+{
+	char *name = utf8_of(file);
+	int ret = name ? read_all(name, out) : ERROR_INV_PARAMETER;
+	free(name);
+	return ret;
+}
+
 /* Writes a whole file, through the redirected I/O while it is set. */
 static int write_all(const char *name, const Buf *b)
 {
@@ -1988,10 +1997,8 @@ static int load_pages(const uint8_t *d, size_t n, BITMAPHANDLE *bitmap, int bits
 static int load_file(const uint16_t *file, BITMAPHANDLE *bitmap, int bits, int order, int flags,
 	FILEREADCALLBACK cb, void *user, const LOADFILEOPTION *lo, FILEINFO *fi, const int *rect)
 {
-	char *name = utf8_of(file);
 	Buf b;
-	int ret = name ? read_all(name, &b) : ERROR_INV_PARAMETER;
-	free(name);
+	int ret = read_all16(file, &b);
 	if (ret != SUCCESS)
 		return ret;
 	ret = load_pages(b.data, b.size, bitmap, bits, order, flags, cb, user, lo, fi, rect);
@@ -2097,10 +2104,8 @@ static int info_known(const uint8_t *d, size_t n, FILEINFO *fi, int flags, const
 
 API int32_t L_FileInfo(const uint16_t *file, FILEINFO *fi, int32_t flags, LOADFILEOPTION *lo)
 {
-	char *name = utf8_of(file);
 	Buf b;
-	int ret = name ? read_all(name, &b) : ERROR_INV_PARAMETER;
-	free(name);
+	int ret = read_all16(file, &b);
 	if (ret != SUCCESS)
 		return ret;
 	ret = info_of(b.data, b.size, fi, flags, INT0_PTR(lo));
@@ -2687,10 +2692,8 @@ static int file_tags(const uint8_t *d, size_t n, int page, TagList *out)
 
 static int read_file_tags(const uint16_t *file, const LOADFILEOPTION *lo, TagList *out)
 {
-	char *name = utf8_of(file);
 	Buf b;
-	int ret = name ? read_all(name, &b) : ERROR_INV_PARAMETER;
-	free(name);
+	int ret = read_all16(file, &b);
 	if (ret != SUCCESS)
 		return ret;
 	ret = file_tags(b.data, b.size, (lo && lo->PageNumber > 0) ? lo->PageNumber : 1, out);
@@ -2990,7 +2993,6 @@ API int32_t L_GetExtensionAudio(ExtensionList *l, int32_t stream, uint8_t **buff
 
 typedef int (*MARKERWRITER)(int32_t, int32_t, const uint8_t *, void *);
 typedef int (*TRANSFORMFILECALLBACK)(int32_t, int32_t, const uint8_t *, void *, int32_t, MARKERWRITER, void *);
-typedef void *(*STATUSCALLBACK)(int32_t, void *);
 
 static void *g_status;
 static void *g_statusUser;
@@ -3060,15 +3062,11 @@ API int32_t L_GetDefaultSaveFileOption(SAVEFILEOPTION *so, int32_t size)
 	return SUCCESS;
 }
 
-static int g_saveResolutionCount;
-
 API int32_t L_SetSaveResolution(int32_t count, void *resolutions)
 {
 	(void)resolutions;
-	if (count < 0)
-		return ERROR_INV_PARAMETER;
-	g_saveResolutionCount = count;
-	return SUCCESS;
+	/* the formats written here have a single resolution: the sizes asked for are not used */
+	return count < 0 ? ERROR_INV_PARAMETER : SUCCESS;
 }
 
 /* Encodes pages (already in the file's bits) into b. */
@@ -3196,7 +3194,7 @@ static int save_images(const char *name, Img **images, int n, int format, int bi
 	}
 	if (ret == SUCCESS) {
 		Buf b = { 0 };
-		ret = encode(format, all, fmts, total + n, q, so, ret == SUCCESS ? pstamp : NULL, &b);
+		ret = encode(format, all, fmts, total + n, q, so, pstamp, &b);
 		/* a save writes the pending comments and tags into its pages, the pending markers into a
 		 * JPEG, and keeps the metadata of the pages a TIFF already had */
 		if (so)
@@ -3346,10 +3344,8 @@ API int32_t L_SaveFileOffset(int32_t fd, int32_t offset, int32_t *written, BITMA
 API int32_t L_ReadFileStamp(const uint16_t *file, BITMAPHANDLE *bitmap, LOADFILEOPTION *lo)
 {
 	(void)lo;
-	char *name = utf8_of(file);
 	Buf b;
-	int ret = name ? read_all(name, &b) : ERROR_INV_PARAMETER;
-	free(name);
+	int ret = read_all16(file, &b);
 	if (ret != SUCCESS)
 		return ret;
 	Img stamp;
