@@ -42,8 +42,9 @@ class Program
 				PrintInfo(codecs, args[0]);
 				codecs.Load(image, args[0], PixelFormat.DontCare, 1, -1);
 				Console.WriteLine("loaded {0} page(s), first {1}x{2}", image.FrameCount, image.Size.Width, image.Size.Height);
-				// A save writes the active frame, or every frame for a GIF: the other pages are appended.
-				int pages = format.Equals(ImageFormat.Gif) ? 1 : image.FrameCount;
+				// A save writes the active frame, or every frame for a GIF. TIFF holds pages, so the other
+				// pages are appended to it; a BMP or JPEG gets the first page.
+				int pages = format.Equals(ImageFormat.Tiff) ? image.FrameCount : 1;
 				for (int page = 0; page < pages; page++)
 				{
 					image.ActiveFrameIndex = page;

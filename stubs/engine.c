@@ -4,8 +4,10 @@
  * lets the bindings in 002_BraraFen run on Linux (x86-64 and arm64). It stands in for exactly the
  * functions that the Codecs component calls, with their results and error codes (BraraFen.Lterr),
  * and does the real work on the data it is given for a few plain formats: BMP (own code), multipage
- * TIFF (libtiff), GIF (giflib) and JPEG (libjpeg). Every other format is refused with
- * ERROR_FEATURE_NOT_SUPPORTED (-16).
+ * TIFF (libtiff), GIF (giflib) and JPEG (libjpeg). A load or info of data in any other format fails
+ * with ERROR_FILE_FORMAT (-9), unless the load-info callback describes the data: then its raw pixels
+ * are read as described. A save in any other format is refused with ERROR_FEATURE_NOT_SUPPORTED
+ * (-16). It reads no Photo CD: L_GetPCDResolution refuses every file it can read with -9.
  *
  * One library is built and exposed under every name the bindings import (ltkrn13n.dll,
  * ltfil13n.dll, libkernel32.so, kernel32.dll), so the process loads it once and its state
@@ -1172,7 +1174,7 @@ static int tiff_decode(const uint8_t *d, size_t n, int page, Img *im, Probe *pr)
 	int simple = !TIFFIsTiled(t) && planar == PLANARCONFIG_CONTIG &&
 		((spp == 1 && (bps == 1 || bps == 4 || bps == 8) &&
 		  (photo == PHOTOMETRIC_MINISBLACK || photo == PHOTOMETRIC_MINISWHITE || photo == PHOTOMETRIC_PALETTE)) ||
-		 (spp == 3 && bps == 8 && photo == PHOTOMETRIC_RGB));
+		 ((spp == 3 || spp == 4) && bps == 8 && photo == PHOTOMETRIC_RGB));
 	int bpp = simple ? bps * spp : 32;
 	if (pr) {
 		pr->fmt = tiff_format_of(comp);
@@ -1225,14 +1227,13 @@ static int tiff_decode(const uint8_t *d, size_t n, int page, Img *im, Probe *pr)
 				break;
 			}
 			uint8_t *row = im->data + (size_t)y * im->bpl;
-			if (spp == 3)
+			/* RGB(A) as stored, alpha not premultiplied, swapped to BGR(A) */
+			memcpy(row, line, (size_t)sl < (size_t)im->bpl ? (size_t)sl : (size_t)im->bpl);
+			if (spp > 1)
 				for (uint32_t x = 0; x < w; x++) {
-					row[x * 3] = line[x * 3 + 2];
-					row[x * 3 + 1] = line[x * 3 + 1];
-					row[x * 3 + 2] = line[x * 3];
+					row[x * spp] = line[x * spp + 2];
+					row[x * spp + 2] = line[x * spp];
 				}
-			else
-				memcpy(row, line, (size_t)sl < (size_t)im->bpl ? (size_t)sl : (size_t)im->bpl);
 		}
 		free(line);
 	} else {
@@ -2155,7 +2156,7 @@ static int whole(const uint8_t *d, size_t n)
 {
 	Probe pr;
 	switch (loadable(d, n)) {
-	case FILE_BMP: return n >= 54 && n >= rd32(d + 2);
+	case FILE_BMP: if (n < 54 || n < rd32(d + 2)) return 0; break;
 	case FILE_JFIF: if (n < 4 || d[n - 2] != 0xFF || d[n - 1] != 0xD9) return 0; break;
 	case FILE_GIF: if (d[n - 1] != 0x3B) return 0; break;
 	case FILE_TIF: {
@@ -3514,6 +3515,17 @@ API int32_t L_SetPCDResolution(int32_t resolution)
 		return ERROR_INV_PARAMETER;
 	g_pcdResolution = resolution;
 	return SUCCESS;
+}
+
+/* The stand-in reads no Photo CD: a file that it can read is refused as not one. */
+API int32_t L_GetPCDResolution(const uint16_t *file, int32_t *resolution /* PCDINFO: 6 ints */)
+{
+	Buf b = { 0 };
+	if (!file || !resolution)
+		return ERROR_INV_PARAMETER;
+	int ret = read_all16(file, &b);
+	free(b.data);
+	return ret == SUCCESS ? ERROR_FILE_FORMAT : ret;
 }
 
 API int32_t L_SetWMFResolution(int32_t resolution)

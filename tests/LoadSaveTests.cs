@@ -61,6 +61,20 @@ namespace Codecs.Tests
 		}
 
 		[Fact]
+		public void GetInfoDetectsTheFormatAgainOnceThePreferredOneIsCleared()
+		{
+			string bmp = BmpFile(4, 3, 1);
+			m_codecs.PreferredLoadImageFormat = ImageFormat.Tiff;
+			Assert.Equal(-9, Code(() => m_codecs.GetInfo(bmp, 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None)));
+			m_codecs.PreferredLoadImageFormat = null;
+
+			m_codecs.GetInfo(bmp, 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None);
+			Assert.Equal(ImageFormat.Bmp, m_codecs.InfoImageFormat);
+			m_codecs.GetInfo(File.ReadAllBytes(bmp), 1);
+			Assert.Equal(new Size(4, 3), m_codecs.InfoSize);
+		}
+
+		[Fact]
 		public void GetInfoOfAMissingOrUnknownFileThrows()
 		{
 			Assert.Equal(-10, Code(() => m_codecs.GetInfo(TempFile(".bmp"), 1, RALNEZO.Drawing.Imaging.Codecs.Codecs.GetInfoFlagsConstants.None)));
@@ -223,27 +237,62 @@ namespace Codecs.Tests
 			}
 		}
 
+		/// <summary>Feeds the bytes to a load of every page in chunks of 7 bytes.</summary>
+		private void FeedInChunks(Bitmap image, byte[] bytes)
+		{
+			m_codecs.StartFeedLoad(image, PixelFormat.Format24bppRgb, 1, -1);
+			for (int at = 0; at < bytes.Length; at += 7)
+			{
+				byte[] chunk = new byte[Math.Min(7, bytes.Length - at)];
+				Array.Copy(bytes, at, chunk, 0, chunk.Length);
+				m_codecs.FeedLoad(chunk);
+			}
+			m_codecs.StopFeedLoad();
+		}
+
 		[Fact]
 		public void FeedLoadInChunksGivesTheImageOfThePlainLoad()
 		{
-			string tiff = ThreePageTiff();
-			byte[] bytes = File.ReadAllBytes(tiff);
 			using (Bitmap image = new Bitmap())
 			{
-				m_codecs.StartFeedLoad(image, PixelFormat.Format24bppRgb, 1, -1);
-				for (int at = 0; at < bytes.Length; at += 7)
-				{
-					byte[] chunk = new byte[Math.Min(7, bytes.Length - at)];
-					Array.Copy(bytes, at, chunk, 0, chunk.Length);
-					m_codecs.FeedLoad(chunk);
-				}
-				m_codecs.StopFeedLoad();
+				FeedInChunks(image, File.ReadAllBytes(ThreePageTiff()));
 
 				Assert.Equal(3, image.FrameCount);
 				AssertPixels(image, 2, 3, 0, 0);
 			}
 
 			Assert.Equal(-7, Code(() => m_codecs.FeedLoad(new byte[1])));
+		}
+
+		[Fact]
+		public void AFedBmpWithNoFileSizeInItsHeaderLoadsWhole()
+		{
+			byte[] bytes = Bmp(5, 4, 1);
+			BitConverter.GetBytes(0).CopyTo(bytes, 2);
+			using (Bitmap image = new Bitmap())
+			{
+				FeedInChunks(image, bytes);
+
+				Assert.Equal(1, image.FrameCount);
+				AssertPixels(image, 0, 1, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void AStreamLoadStopsAfterThePagesAskedAndReturns()
+		{
+			byte[] tiff = File.ReadAllBytes(ThreePageTiff());
+			// bytes after the file: the load is done before the stream ends
+			byte[] bytes = new byte[tiff.Length + 40];
+			tiff.CopyTo(bytes, 0);
+			m_codecs.IOBufferSize = 16;
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, new MemoryStream(bytes), PixelFormat.Format24bppRgb, 2, 1);
+
+				Assert.Equal(1, image.FrameCount);
+				AssertPixels(image, 0, 2, 0, 0);
+			}
 		}
 
 		[Fact]
@@ -264,6 +313,33 @@ namespace Codecs.Tests
 			Assert.Equal(ImageFormat.Bmp, m_codecs.InfoImageFormat);
 			Assert.Equal(8, m_codecs.InfoBitsPerPixel);
 			Assert.Equal(new Size(6, 12), m_codecs.InfoSize);
+		}
+
+		[Fact]
+		public void A32BitImageWithAlphaLoadsBackFromTiffAsStored()
+		{
+			// a 4x3 32-bit BMP, every pixel blue 190, green 20, red 60, alpha 128
+			byte[] bmp = Bmp(4, 3, 1);
+			BitConverter.GetBytes((short)32).CopyTo(bmp, 28);
+			Array.Resize(ref bmp, 54 + 4 * 4 * 3);
+			for (int at = 54; at < bmp.Length; at += 4)
+			{
+				new byte[] { 190, 20, 60, 128 }.CopyTo(bmp, at);
+			}
+			using (Bitmap image = new Bitmap())
+			{
+				m_codecs.Load(image, bmp, PixelFormat.DontCare, 1, 1);
+				m_codecs.Load(image, m_codecs.Save(image, ImageFormat.Tiff, PixelFormat.DontCare), PixelFormat.DontCare, 1, 1);
+
+				BraraFen.Ltkrn.BITMAPHANDLE bitmap = image.GetBitmap(0);
+				Assert.Equal(32, bitmap.BitsPerPixel);
+				Assert.Equal(Color.FromArgb(60, 20, 190).ToArgb(), Pixel(image, 0, 1, 1).ToArgb());
+				byte[] row = new byte[bitmap.BytesPerLine];
+				System.Runtime.InteropServices.GCHandle pin = System.Runtime.InteropServices.GCHandle.Alloc(row, System.Runtime.InteropServices.GCHandleType.Pinned);
+				BraraFen.Ltkrn.L_GetBitmapRow(ref bitmap, pin.AddrOfPinnedObject(), 1, row.Length);
+				pin.Free();
+				Assert.Equal(128, row[7]);
+			}
 		}
 
 		[Fact]

@@ -39,8 +39,11 @@ namespace Codecs.Tests
 			return port;
 		}
 
-		/// <summary>Serves bytes once on 127.0.0.1; before the rest, waits for release when given.</summary>
-		private static string Serve(byte[] bytes, int firstPart, ManualResetEventSlim release)
+		/// <summary>
+		/// Serves bytes once on 127.0.0.1; before the rest, waits for release when given, or drops the
+		/// connection when asked.
+		/// </summary>
+		private static string Serve(byte[] bytes, int firstPart, ManualResetEventSlim release, bool drop = false)
 		{
 			int port = FreePort();
 			HttpListener listener = new HttpListener();
@@ -55,6 +58,11 @@ namespace Codecs.Tests
 				release?.Wait(10000);
 				try
 				{
+					if (drop)
+					{
+						Thread.Sleep(300);
+						context.Response.Abort();
+					}
 					context.Response.OutputStream.Write(bytes, firstPart, bytes.Length - firstPart);
 					context.Response.Close();
 				}
@@ -164,6 +172,43 @@ namespace Codecs.Tests
 
 				Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Ready }, states);
 				Assert.Equal(0, image.FrameCount);
+			}
+		}
+
+		[Fact]
+		public void ACancelFromTheLoadingHandlerOrADroppedConnectionEndsTheDownload()
+		{
+			byte[] bytes = Bmp(40, 30, 1);
+			using (Bitmap image = new Bitmap())
+			{
+				List<ReadyState> states = new List<ReadyState>();
+				ManualResetEventSlim ready = new ManualResetEventSlim();
+				bool cancel = true;
+				m_codecs.OnReadyStateChange += (sender, e) =>
+				{
+					states.Add(e.State);
+					if (e.State == ReadyState.Loading && cancel)
+					{
+						m_codecs.ImageDataPath(image, "");
+					}
+					if (e.State == ReadyState.Ready)
+					{
+						ready.Set();
+					}
+				};
+				m_codecs.ImageDataPath(image, Serve(bytes, 1000, null));
+				Assert.True(ready.Wait(10000));
+				Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Canceled, ReadyState.Ready }, states);
+
+				cancel = false;
+				states.Clear();
+				ready.Reset();
+				m_codecs.ImageDataPath(image, Serve(bytes, 1000, null, true));
+				Assert.True(ready.Wait(10000));
+				Assert.Equal(new List<ReadyState> { ReadyState.Started, ReadyState.Loading, ReadyState.Ready }, states);
+
+				m_codecs.Load(image, bytes, PixelFormat.DontCare, 1, 1);
+				Assert.Equal(1, image.FrameCount);
 			}
 		}
 
@@ -319,12 +364,12 @@ namespace Codecs.Tests
 			{
 				Assert.Equal(-9, Code(() => m_codecs.Load(image, data, PixelFormat.DontCare, 1, 1)));
 
-				int calls = 0;
+				int calls = 0, format = Ltfil.FILE_RAW;
 				m_codecs.IOPalette = new ColorPalette(colors);
 				m_codecs.OnLoadInfo += (sender, e) =>
 				{
 					calls++;
-					m_codecs.LoadInfoImageFormat = ImageFormatConverter.Convert(Ltfil.FILE_RAW);
+					m_codecs.LoadInfoImageFormat = ImageFormatConverter.Convert(format);
 					m_codecs.LoadInfoSize = new Size(3, 2);
 					m_codecs.LoadInfoBitsPerPixel = 8;
 					m_codecs.LoadInfoOffset = 4;
@@ -342,6 +387,13 @@ namespace Codecs.Tests
 				m_codecs.GetInfo(data, 1);
 				Assert.Equal(Ltfil.FILE_RAW, ImageFormatConverter.Convert(m_codecs.InfoImageFormat));
 				Assert.Equal(new Size(3, 2), m_codecs.InfoSize);
+
+				// Photo CD data: GetInfo also asks the engine for the file's resolutions
+				format = Ltfil.FILE_PCD;
+				string file = TempFile(".pcd");
+				File.WriteAllBytes(file, data);
+				m_codecs.GetInfo(file, 1, CodecsComponent.GetInfoFlagsConstants.None);
+				Assert.Equal(Ltfil.FILE_PCD, ImageFormatConverter.Convert(m_codecs.InfoImageFormat));
 			}
 		}
 	}

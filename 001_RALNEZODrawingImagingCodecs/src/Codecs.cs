@@ -1364,6 +1364,13 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						m_imageDataPathData.m_readyState = ReadyState.Loading;
 						// fires ready state change
 						FireReadyStateChange();
+
+						// A handler that canceled the download or disposed the component has
+						// already ended it.
+						if (m_imageDataPathData.m_hFeedLoad == System.IntPtr.Zero)
+						{
+							return;
+						}
 					}
 
 
@@ -1391,10 +1398,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				}
 
 			}
-			catch (RALNEZO.Exception ex)
+			catch (System.Exception)
 			{
+				// A failed feed or a dropped connection ends the download with its Ready event.
+				// Nothing is rethrown: this runs on a thread-pool thread, where an exception would
+				// end the process.
 				EndImageDataPath(true);
-				throw ex;
 			}
 
 			GC.KeepAlive(this);
@@ -1463,13 +1472,17 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 			SetupInfo(ref loadOptions, page,true);
 
-			// A format of -1 means no preferred format. Otherwise the format is written into
-			// m_fileInfo with flag 4096 before the call, so L_FileInfo uses that format instead of
-			// detecting it.
+			// A format of -1 means no preferred format, and the flag is cleared so L_FileInfo
+			// detects the format. Otherwise the format is written into m_fileInfo with flag 4096
+			// before the call, so L_FileInfo uses that format instead of detecting it.
 			if (m_loadFileInfo.Format != -1)
 			{
 				m_fileInfo.Format = m_loadFileInfo.Format;
 				m_fileInfo.Flags = 4096;
+			}
+			else
+			{
+				m_fileInfo.Flags = 0;
 			}
 
 			int ret = L_FileInfo(fileName, ref m_fileInfo, (int)flags, ref loadOptions);
@@ -1513,6 +1526,10 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			{
 				m_fileInfo.Format = m_loadFileInfo.Format;
 				m_fileInfo.Flags = 4096;
+			}
+			else
+			{
+				m_fileInfo.Flags = 0;
 			}
 
 			// This overload always passes 1 as the info flags and has no flags parameter.
@@ -2068,6 +2085,8 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				}
 				byte [] buffer = new byte[bufferSize];
 
+				// Feeding stops early when a chunk has finished the load (the page limit was
+				// reached) and so closed the handle.
 				int read;
 				do
 				{
@@ -2088,7 +2107,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 							this.FeedLoad(buffer);
 						}
 					}
-				} while (read > 0);
+				} while (read > 0 && m_hFeedLoad != IntPtr.Zero);
 
 				// Stopping the feed load is what finishes the load and inserts the last page into
 				// the image.
@@ -2343,10 +2362,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				{
 					// On a feed error the load is finished and closed here, so the caller must not
 					// call StopFeedLoad again to clean up. That call would simply do nothing.
+					// A page limit that was reached (-29), like enough pages before a failure, ends
+					// the load with success, and FeedLoad then returns normally.
 					ret = ResetLoad(ret);
 					L_StopFeedLoad(m_hFeedLoad);
 					m_hFeedLoad = new IntPtr(0);
-					throw ex;
+					if (ret != RALNEZO_SUCCESS)
+					{
+						throw ex;
+					}
 				}
 
 			}

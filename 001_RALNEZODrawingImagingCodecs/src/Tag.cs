@@ -487,9 +487,6 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		}
 
 		/// <summary>
-		/// Counts values in TIFF units, so a rational counts once even though it fills two ints.
-		/// </summary>
-		/// <summary>
 		/// Creates a Tag with the same id, data type and data. The arrays are shared, as in
 		/// Comment.Clone, but the native buffer is not: the clone has none until Allocate.
 		/// </summary>
@@ -562,6 +559,9 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			SetData();
 		}
 
+		/// <summary>
+		/// Counts values in TIFF units, so a rational counts once even though it fills two ints.
+		/// </summary>
 		internal int DataCount
 		{
 			get
