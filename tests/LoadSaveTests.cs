@@ -331,14 +331,9 @@ namespace Codecs.Tests
 				m_codecs.Load(image, bmp, PixelFormat.DontCare, 1, 1);
 				m_codecs.Load(image, m_codecs.Save(image, ImageFormat.Tiff, PixelFormat.DontCare), PixelFormat.DontCare, 1, 1);
 
-				BraraFen.Ltkrn.BITMAPHANDLE bitmap = image.GetBitmap(0);
-				Assert.Equal(32, bitmap.BitsPerPixel);
+				Assert.Equal(32, image.GetBitmap(0).BitsPerPixel);
 				Assert.Equal(Color.FromArgb(60, 20, 190).ToArgb(), Pixel(image, 0, 1, 1).ToArgb());
-				byte[] row = new byte[bitmap.BytesPerLine];
-				System.Runtime.InteropServices.GCHandle pin = System.Runtime.InteropServices.GCHandle.Alloc(row, System.Runtime.InteropServices.GCHandleType.Pinned);
-				BraraFen.Ltkrn.L_GetBitmapRow(ref bitmap, pin.AddrOfPinnedObject(), 1, row.Length);
-				pin.Free();
-				Assert.Equal(128, row[7]);
+				Assert.Equal(128, Row(image, 0, 1)[7]);
 			}
 		}
 

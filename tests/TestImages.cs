@@ -62,22 +62,31 @@ namespace Codecs.Tests
 			return file;
 		}
 
-		/// <summary>The color of a pixel of a 24- or 32-bit frame.</summary>
-		internal static Color Pixel(RALNEZO.Drawing.Bitmap image, int frame, int x, int y)
+		/// <summary>The bytes of row y of a frame, as the engine stores them.</summary>
+		internal static byte[] Row(RALNEZO.Drawing.Bitmap image, int frame, int y)
 		{
 			Ltkrn.BITMAPHANDLE bitmap = image.GetBitmap(frame);
 			IntPtr row = Marshal.AllocHGlobal(bitmap.BytesPerLine);
 			try
 			{
 				Assert.Equal(bitmap.BytesPerLine, Ltkrn.L_GetBitmapRow(ref bitmap, row, y, bitmap.BytesPerLine));
-				int size = bitmap.BitsPerPixel / 8;
-				byte c0 = Marshal.ReadByte(row, x * size), c1 = Marshal.ReadByte(row, x * size + 1), c2 = Marshal.ReadByte(row, x * size + 2);
-				return bitmap.Order == Ltkrn.ORDER_RGB ? Color.FromArgb(c0, c1, c2) : Color.FromArgb(c2, c1, c0);
+				byte[] bytes = new byte[bitmap.BytesPerLine];
+				Marshal.Copy(row, bytes, 0, bytes.Length);
+				return bytes;
 			}
 			finally
 			{
 				Marshal.FreeHGlobal(row);
 			}
+		}
+
+		/// <summary>The color of a pixel of a 24- or 32-bit frame.</summary>
+		internal static Color Pixel(RALNEZO.Drawing.Bitmap image, int frame, int x, int y)
+		{
+			Ltkrn.BITMAPHANDLE bitmap = image.GetBitmap(frame);
+			byte[] row = Row(image, frame, y);
+			int at = x * (bitmap.BitsPerPixel / 8);
+			return bitmap.Order == Ltkrn.ORDER_RGB ? Color.FromArgb(row[at], row[at + 1], row[at + 2]) : Color.FromArgb(row[at + 2], row[at + 1], row[at]);
 		}
 
 		/// <summary>Asserts that a frame holds ColorAt of the page, offset by (left, top).</summary>

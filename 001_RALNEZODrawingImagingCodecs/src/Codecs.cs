@@ -1366,8 +1366,8 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 						FireReadyStateChange();
 
 						// A handler that canceled the download or disposed the component has
-						// already ended it.
-						if (m_imageDataPathData.m_hFeedLoad == System.IntPtr.Zero)
+						// already ended it, as at the top of this callback.
+						if (m_imageDataPathData.m_bufferedStream == null)
 						{
 							return;
 						}
