@@ -238,9 +238,9 @@ namespace Codecs.Tests
 		}
 
 		/// <summary>Feeds the bytes to a load of every page in chunks of 7 bytes.</summary>
-		private void FeedInChunks(Bitmap image, byte[] bytes)
+		private void FeedInChunks(Bitmap image, byte[] bytes, int page = 1, int pages = -1)
 		{
-			m_codecs.StartFeedLoad(image, PixelFormat.Format24bppRgb, 1, -1);
+			m_codecs.StartFeedLoad(image, PixelFormat.Format24bppRgb, page, pages);
 			for (int at = 0; at < bytes.Length; at += 7)
 			{
 				byte[] chunk = new byte[Math.Min(7, bytes.Length - at)];
@@ -292,6 +292,30 @@ namespace Codecs.Tests
 
 				Assert.Equal(1, image.FrameCount);
 				AssertPixels(image, 0, 2, 0, 0);
+			}
+		}
+
+		[Fact]
+		public void AFeedLoadTakesTheDataAfterItsPageLimitUntilStopFeedLoad()
+		{
+			// bytes after the file: the load ends at its page limit before the feed does
+			byte[] tiff = File.ReadAllBytes(ThreePageTiff());
+			byte[] bytes = new byte[tiff.Length + 40];
+			tiff.CopyTo(bytes, 0);
+			using (Bitmap image = new Bitmap())
+			{
+				FeedInChunks(image, bytes, 2, 1);
+
+				Assert.Equal(1, image.FrameCount);
+				AssertPixels(image, 0, 2, 0, 0);
+			}
+			Assert.Equal(-7, Code(() => m_codecs.FeedLoad(new byte[1])));
+
+			// a feed that fails (no page 4) ends the window
+			using (Bitmap image = new Bitmap())
+			{
+				Assert.Equal(-11, Code(() => FeedInChunks(image, bytes, 4, 1)));
+				Assert.Equal(-7, Code(() => m_codecs.FeedLoad(new byte[1])));
 			}
 		}
 

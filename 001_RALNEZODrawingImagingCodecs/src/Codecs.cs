@@ -131,6 +131,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		private int       m_pageCount; //number of pages that have been loaded
 		private IntPtr    m_hList; //handle to the bitmap list
 		private IntPtr    m_hFeedLoad;
+		private bool      m_feedLoadEnded; //the feed load ended at its page limit before StopFeedLoad
 		
 
 		private FILEINFO  m_fileInfo; //information about the image
@@ -2262,6 +2263,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			try
 			{
 				m_bitmap = (RALNEZO.Drawing.Bitmap) image;
+				m_feedLoadEnded = false;
 
 				int flags = 0;
 
@@ -2318,7 +2320,8 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			int ret = RALNEZO_SUCCESS;
 			// If no feed load is open this call does nothing and returns, so calling it twice is
-			// harmless.
+			// harmless. It also ends the window of a feed load that ended at its page limit.
+			m_feedLoadEnded = false;
 			if (m_hFeedLoad.ToPointer() != (void*)0)
 			{
 				ret = L_StopFeedLoad(m_hFeedLoad);
@@ -2344,8 +2347,9 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		/// </param>
 		public unsafe void FeedLoad(byte [] buffer)
 		{
-			// FeedLoad is valid only between StartFeedLoad and StopFeedLoad. Outside that window
-			// it throws -7.
+			// FeedLoad is valid only between StartFeedLoad and StopFeedLoad. Outside that window,
+			// or after a feed error, it throws -7. Once the load has ended at its page limit, the
+			// further data is accepted and not fed.
 			if (m_hFeedLoad.ToPointer() != (void *)0)
 			{
 				int ret = RALNEZO_SUCCESS;
@@ -2363,10 +2367,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					// On a feed error the load is finished and closed here, so the caller must not
 					// call StopFeedLoad again to clean up. That call would simply do nothing.
 					// A page limit that was reached (-29), like enough pages before a failure, ends
-					// the load with success, and FeedLoad then returns normally.
+					// the load with success, and FeedLoad then returns normally, as it does for
+					// the data fed after it until StopFeedLoad.
 					ret = ResetLoad(ret);
 					L_StopFeedLoad(m_hFeedLoad);
 					m_hFeedLoad = new IntPtr(0);
+					m_feedLoadEnded = (ret == RALNEZO_SUCCESS);
 					if (ret != RALNEZO_SUCCESS)
 					{
 						throw ex;
@@ -2374,7 +2380,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				}
 
 			}
-			else
+			else if (!m_feedLoadEnded)
 			{
 				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-7));
 			}
