@@ -669,7 +669,7 @@ namespace BraraFen
 
 		/// <summary>
 		/// The packed layout must match the native structure byte for byte. CopyFileInfo walks
-		/// these same offsets, 1132 bytes in all (FILEINFO_Size).
+		/// these same offsets, 1136 bytes in all (FILEINFO_Size).
 		/// </summary>
 		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Pack=1)]
 		public struct FILEINFO
@@ -757,9 +757,9 @@ namespace BraraFen
 		/// </summary>
 		public const int FILEINFO_TOTALPAGES				 =(        1);
 		/// <summary>
-		/// 1132 = 4 + 16 + 5*4 + 20 + 11*4 + 1024 + 2*4.
+		/// 1136 = 4 + 16 + 5*4 + 20 + 11*4 + 1024 + 2*4.
 		/// </summary>
-		public const int FILEINFO_Size						 =( 	1132);
+		public const int FILEINFO_Size						 =( 	1136);
 
 		/// <summary>
 		/// The six ints are indexed by the L_PCD_* constants below, 24 bytes in all (PCDINFO_Size).
@@ -2028,7 +2028,7 @@ namespace BraraFen
 		/// <summary>
 		/// Copies a FILEINFO from unmanaged memory field by field, reading each value at the byte
 		/// offset it has in the packed native layout. The source must point to at least
-		/// FILEINFO_Size (1132) readable bytes. The read order must match the field order of the
+		/// FILEINFO_Size (1136) readable bytes. The read order must match the field order of the
 		/// FILEINFO struct exactly, because every step moves the pointer forward by a fixed size.
 		/// </summary>
 		public static unsafe void CopyFileInfo(ref FILEINFO fileInfoDst, System.IntPtr fileInfoSrc)
@@ -2116,7 +2116,7 @@ namespace BraraFen
 			fileInfoDst.GlobalBackground = *(int*)ptr;
 			ptr += 4;
 
-			// The 1024-byte palette starts at offset 120, after eleven more ints (60 + 44 + 16). A
+			// The 1024-byte palette starts at offset 104, after eleven more ints (60 + 44). A
 			// new array is allocated, so the destination does not need a palette beforehand.
 			fileInfoDst.GlobalPalette = new byte[1024];
 			for(int i = 0; i < 1024; i++)
@@ -2125,7 +2125,7 @@ namespace BraraFen
 				ptr ++;
 			}
 
-			// IFD is at offset 1124 (100 + 1024) and nLayers at 1128. That gives 1132 bytes in
+			// IFD is at offset 1128 (104 + 1024) and nLayers at 1132. That gives 1136 bytes in
 			// all, which matches FILEINFO_Size.
 			fileInfoDst.IFD = *(int*)ptr;
 			ptr += 4;
