@@ -230,7 +230,7 @@ public const int MAGGLASS_SHAPE_HRGN            = 2;
 /// referenced for as long as the magnifier can invoke it, or the garbage collector may reclaim it
 /// and leave the native side holding a dead function pointer.
 /// </summary>
-public delegate int MAGGLASSCALLBACKEXT(IntPtr hWnd, int nMaskPlaneStart, int nMaskPlaneEnd, [MarshalAs(UnmanagedType.LPArray)] byte[] pMaskPlane,  int nMaskPlaneSize, IntPtr pUserData);
+public delegate int MAGGLASSCALLBACKEXT(IntPtr hWnd, int nMaskPlaneStart, int nMaskPlaneEnd, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] byte[] pMaskPlane,  int nMaskPlaneSize, IntPtr pUserData);
 
 //WrapperGenRemark****************************************************************
 
