@@ -470,7 +470,7 @@ namespace BraraFen
 		[DllImport("Lteml13n.dll")]
 		public static extern int L_EmailGetDecodedMimeEntityBody(IntPtr hMimeEntity,IntPtr pbyBuffer,ref int puBufferSize);
 		[DllImport("Lteml13n.dll")]
-		public static extern int L_EmailGetDecodedMimeEntityBody(IntPtr hMimeEntity,ref byte[] pbyBuffer, ref int puBufferSize);
+		public static extern int L_EmailGetDecodedMimeEntityBody(IntPtr hMimeEntity,[In, Out] byte[] pbyBuffer, ref int puBufferSize);
 
 		#endregion
 	}
