@@ -712,7 +712,7 @@ byte[] pBits);
       /// Passes the destination as a raw pointer location in place of a managed struct.
       /// </summary>
       [DllImport("ltkrn" + RALNEZO_DLL_VERSION, EntryPoint = "L_CopyBitmap")]
-      public static extern Int32 L_CopyBitmap(ref System.IntPtr bitmapHandleDst, ref BITMAPHANDLE bitmapHandleSrc);
+      public static extern Int32 L_CopyBitmap(System.IntPtr bitmapHandleDst, ref BITMAPHANDLE bitmapHandleSrc);
       
       [DllImport("ltkrn" + RALNEZO_DLL_VERSION, EntryPoint = "L_CopyBitmapData")]
       public static extern Int32 L_CopyBitmapData(ref BITMAPHANDLE bitmapHandleDst, ref BITMAPHANDLE bitmapHandleSrc);
@@ -997,7 +997,7 @@ byte[] pRunBuffer, Int32 nRow, Int32 nLines);
       public static extern Int32 L_TrimBitmap(ref BITMAPHANDLE bitmapHandle, Int32 nCol, Int32 nRow, Int32 uWidth, Int32 uHeight);
 
       [DllImport("ltkrn" + RALNEZO_DLL_VERSION, EntryPoint = "L_VersionInfo")]
-      public static extern Int32 L_VersionInfo(VERSIONINFO pVersionInfo);
+      public static extern Int32 L_VersionInfo(ref VERSIONINFO pVersionInfo);
 
       [DllImport("ltkrn" + RALNEZO_DLL_VERSION, EntryPoint = "L_FlipBitmapViewPerspective")]
       public static extern Int32 L_FlipBitmapViewPerspective(ref BITMAPHANDLE bitmapHandle);
