@@ -615,28 +615,28 @@ namespace BraraFen
 		public const int O_RANDOM = 0x0010;
 
 		/// <summary>File type mask.</summary>
-		public const int S_IFMT = 170000;
+		public const int S_IFMT = 0xF000;
 
 		/// <summary>Directory.</summary>
-		public const int S_IFDIR = 40000;
+		public const int S_IFDIR = 0x4000;
 
 		/// <summary>Character special.</summary>
-		public const int S_IFCHR = 20000;
+		public const int S_IFCHR = 0x2000;
 
 		/// <summary>Pipe.</summary>
-		public const int S_IFIFO = 10000;
+		public const int S_IFIFO = 0x1000;
 
 		/// <summary>Regular file.</summary>
-		public const int S_IFREG = 100000;
+		public const int S_IFREG = 0x8000;
 
 		/// <summary>Read permission.</summary>
-		public const int S_IREAD = 400;
+		public const int S_IREAD = 0x0100;
 
 		/// <summary>Write permission.</summary>
-		public const int S_IWRITE = 200;
+		public const int S_IWRITE = 0x0080;
 
 		/// <summary>Execute permission.</summary>
-		public const int S_IEXEC = 100;
+		public const int S_IEXEC = 0x0040;
 
 		/// <summary>Registry root key HKEY_CLASSES_ROOT.</summary>
 		public const int HKEY_CLASSES_ROOT = -2147483648;
@@ -862,7 +862,7 @@ namespace BraraFen
 		/// Pointer to a RGNDATA structure that receives the region data.
 		/// </param>
 		/// <returns></returns>
-		[DllImport("gdi32", EntryPoint="GetRegionDataA")]  public static extern int GetRegionData(IntPtr hRgn, int dwCount, IntPtr RgnData);
+		[DllImport("gdi32", EntryPoint="GetRegionData")]  public static extern int GetRegionData(IntPtr hRgn, int dwCount, IntPtr RgnData);
 
 		/// <summary>Creates a region from the specified region and transformation data.</summary>
 		/// <param name="lpXform">Double word null, always.</param>
@@ -1279,12 +1279,10 @@ namespace BraraFen
 			// It can differ from lpString2.Length when the string holds characters that take more
 			// than one byte in the ANSI code page.
 			int n = lstrlen(lpString2);
-			// Every pass of the loop assigns the same substring. When n is 0, which happens for an
-			// empty lpString2, the loop does not run and lpString1 keeps its old value.
-			for (int i = 0; i < n; i++)
-				lpString1 = lpString2.Substring(0, n);
+			// The whole source is assigned, so an empty lpString2 leaves lpString1 empty.
+			lpString1 = lpString2;
 			
-			// The return value is the measured length, whether or not lpString1 was assigned.
+			// The return value is the measured length.
 			return n;
 		}
 	}
