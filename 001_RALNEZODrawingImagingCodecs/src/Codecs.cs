@@ -3509,7 +3509,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					resolutions[i].nWidth = m_saveResolution[i].Width;
 					resolutions[i].nHeight = m_saveResolution[i].Height;
 				}
-				L_SetSaveResolution(resolutions.Length, ref resolutions);
+				L_SetSaveResolution(resolutions.Length, resolutions);
 			}
 
 			switch (modify)

@@ -1735,10 +1735,10 @@ namespace BraraFen
 		public static extern int L_WriteFileStamp([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPTStr)] string pszFile, ref Ltkrn.BITMAPHANDLE bitmap, ref SAVEFILEOPTION pSaveOptions);
 		
 		/// <summary>
-		/// The array is marshaled by reference, and uCount gives its element count.
+		/// The engine reads the array's elements, and uCount gives their count.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("ltfil13n.dll")]
-		public static extern int L_SetSaveResolution(int uCount, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] ref DIMENSION[] pResolutions);
+		public static extern int L_SetSaveResolution(int uCount, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=0)] DIMENSION[] pResolutions);
 		[System.Runtime.InteropServices.DllImport("ltfil13n.dll")]
 		public static extern int L_SetSaveResolution(int uCount,  int pResolutions);		
 

@@ -949,12 +949,11 @@ namespace BraraFen
 			                                                        int nPageIndex, int lSegmentId);
 
 		/// <summary>
-		/// int[] is passed by ref here, so the engine receives a pointer to an array reference
-		/// rather than to the elements.
+		/// The engine writes the segment ids into the elements of plSegID.
 		/// </summary>
 		[DllImport("ltocr13n.dll")]
 		public static extern int L_OCRSegmentHit(IntPtr hOCR, int nPageIndex,
-			                       ref SEGHITOPTIONS pSegHitOptions, ref int[] plSegID, ref int pnSegCount);
+			                       ref SEGHITOPTIONS pSegHitOptions, [In, Out] int[] plSegID, ref int pnSegCount);
 		/// <summary>
 		/// Overload taking a caller-allocated buffer for the segment ids; pnSegCount carries the
 		/// count across the call.

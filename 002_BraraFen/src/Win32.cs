@@ -977,7 +977,7 @@ namespace BraraFen
 		/// <param name="lpDefaultChar"></param>
 		/// <param name="lpUsedDefaultChar"></param>
 		/// <returns></returns>
-		[DllImport("kernel32.dll", EntryPoint="WideCharToMultiByte")] public static extern int WideCharToMultiByte(int CodePage, int dwFlags, IntPtr lpWideCharStr, int cchWideChar, ref byte[] lpMultiByteStr, int cbMultiByte, IntPtr lpDefaultChar, IntPtr lpUsedDefaultChar);
+		[DllImport("kernel32.dll", EntryPoint="WideCharToMultiByte")] public static extern int WideCharToMultiByte(int CodePage, int dwFlags, IntPtr lpWideCharStr, int cchWideChar, [In, Out] byte[] lpMultiByteStr, int cbMultiByte, IntPtr lpDefaultChar, IntPtr lpUsedDefaultChar);
 
 		/// <summary>Allocates the specified number of bytes from the heap.</summary>
 		/// <param name="bytes"></param>
