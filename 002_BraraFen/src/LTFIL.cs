@@ -1433,8 +1433,8 @@ namespace BraraFen
 		/// referenced for as long as the native side may call it, or the garbage collector can
 		/// collect it while native code still holds the pointer.
 		/// </summary>
-		public delegate int COMPBUFFCALLBACK(ref Ltkrn.BITMAPHANDLE bitmap, byte[] pBuffer, int uBytes, System.IntPtr pUserData);
-		public delegate int CUSTOMFILESAVECALLBACK(ref Ltkrn.BITMAPHANDLE bitmap, byte[] pBuffer, int uSize, ref int uSizeSaved, ref Win32.RECT pTileRect, System.IntPtr pUserData);
+		public delegate int COMPBUFFCALLBACK(ref Ltkrn.BITMAPHANDLE bitmap, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=2)] byte[] pBuffer, int uBytes, System.IntPtr pUserData);
+		public delegate int CUSTOMFILESAVECALLBACK(ref Ltkrn.BITMAPHANDLE bitmap, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray, SizeParamIndex=2)] byte[] pBuffer, int uSize, ref int uSizeSaved, ref Win32.RECT pTileRect, System.IntPtr pUserData);
 		/// <summary>
 		/// The toolkit's own marker handler and its user data are passed to this callback along
 		/// with the marker. They can be forwarded through L_MarkerCallbackProxy.

@@ -578,7 +578,7 @@ namespace BraraFen
       public delegate Int32 STATUSCALLBACK(Int32 nPercentComplete, System.IntPtr pUserData);
       public delegate Int32 HOTKEYCALLBACK(Int32 nHotKey, Int32 uHotKeyModifiers, System.IntPtr pUserData);
       public delegate Int32 COLORRESCALLBACK(ref BITMAPHANDLE bitmapHandle, System.IntPtr pBuffer, Int32 nLines, System.IntPtr pUserData);
-      public delegate Int32 RESIZECALLBACK(ref BITMAPHANDLE bitmapHandle, byte[] pBuffer, Int32 nRow, Int32 nCol, Int32 uBytes, System.IntPtr pUserData);
+      public delegate Int32 RESIZECALLBACK(ref BITMAPHANDLE bitmapHandle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] byte[] pBuffer, Int32 nRow, Int32 nCol, Int32 uBytes, System.IntPtr pUserData);
       /// <summary>
       /// These five callbacks replace file access for the library after L_RedirectIO is called. FD
       /// is the value that the open callback returned.
