@@ -1,7 +1,7 @@
 /*
  * STAND-IN for the native imaging engine (ltkrn13n.dll, ltfil13n.dll) and for the Windows kernel32
  * functions that the project's own code calls. It is NOT the engine: it is a small C library that
- * lets the bindings in 002_BraraFen run on Linux (x86-64 and arm64). It stands in for exactly the
+ * lets the bindings in BraraFen run on Linux (x86-64 and arm64). It stands in for exactly the
  * functions that the Codecs component calls, with their results and error codes (BraraFen.Lterr),
  * and does the real work on the data it is given for a few plain formats: BMP (own code), multipage
  * TIFF (libtiff), GIF (giflib) and JPEG (libjpeg). A load or info of data in any other format fails
