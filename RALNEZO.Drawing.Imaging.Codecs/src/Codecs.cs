@@ -324,22 +324,22 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 #pragma warning disable 1591
 			Default = 0,
-			TopLeft = unchecked((int)1),
-			OrderRgb = unchecked((int)2),
-			WhiteOnBlack = unchecked((int)4),
-			Lsb = unchecked((int)8),
-			TopLeft90 = unchecked((int)16),
-			TopLeft270 = unchecked((int)32),
-			Reverse = unchecked((int)64),
-			TopLeft180 = unchecked((int)128),
-			BottomLeft90 = unchecked((int)256),
-			BottomLeft180 = unchecked((int)512),
-			BottomLeft270 = unchecked((int)1024),
-			Pad4 = unchecked((int)2048),
-			Palette = unchecked((int)4096),
-			OrderGray = unchecked((int)16384),
-			MotorolaOrder = unchecked((int)32768),
-			OrderRomm = unchecked((int)65536)
+			TopLeft = 1,
+			OrderRgb = 2,
+			WhiteOnBlack = 4,
+			Lsb = 8,
+			TopLeft90 = 16,
+			TopLeft270 = 32,
+			Reverse = 64,
+			TopLeft180 = 128,
+			BottomLeft90 = 256,
+			BottomLeft180 = 512,
+			BottomLeft270 = 1024,
+			Pad4 = 2048,
+			Palette = 4096,
+			OrderGray = 16384,
+			MotorolaOrder = 32768,
+			OrderRomm = 65536
 #pragma warning restore 1591
 		}
 
@@ -349,18 +349,18 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		public enum QFactorConstants
 		{
 #pragma warning disable 1591
-			RALNEZO0 = unchecked((int)-1),
-			RALNEZO1 = unchecked((int)-2),
-			PQ1 = unchecked((int)-1),
-			PQ2 = unchecked((int)-2),
-			QFS = unchecked((int)-3),
-			QMS = unchecked((int)-4),
-			QS = unchecked((int)-5),
-			SQS = unchecked((int)-6),
-			SQT = unchecked((int)-7),
-			MCQ = unchecked((int)-8),
-			MC = unchecked((int)-9),
-			Value = unchecked((int) -10)
+			RALNEZO0 = -1,
+			RALNEZO1 = -2,
+			PQ1 = -1,
+			PQ2 = -2,
+			QFS = -3,
+			QMS = -4,
+			QS = -5,
+			SQS = -6,
+			SQT = -7,
+			MCQ = -8,
+			MC = -9,
+			Value = -10
 #pragma warning restore 1591
 		}
 
@@ -370,10 +370,10 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		public enum OverlayCallbackMode
 		{
 #pragma warning disable 1591
-			LoadCall = (int)1,
-			CallLoad = (int)2,
-			CallOnly = (int)3,
-			LoadOnly = (int)4
+			LoadCall = 1,
+			CallLoad = 2,
+			CallOnly = 3,
+			LoadOnly = 4
 #pragma warning restore 1591
 		}
 
@@ -383,13 +383,13 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		public enum LoadByteOrderConstants
 		{
 #pragma warning disable 1591
-			Rgb = (int)0,
-			Bgr = (int)1,
-			Gray = (int)2,
-			RgbOrGray = (int)3,
-			BgrOrGray = (int)4,
-			Romm = (int)5,
-			BgrOrGrayOrRomm=(int)6
+			Rgb = 0,
+			Bgr = 1,
+			Gray = 2,
+			RgbOrGray = 3,
+			BgrOrGray = 4,
+			Romm = 5,
+			BgrOrGrayOrRomm=6
 #pragma warning restore 1591
 		}
 
@@ -1243,7 +1243,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 				// The options are built inside SetupLoad. This only gives the structure its
 				// initial value.
-				LOADFILEOPTION loadOptions = new LOADFILEOPTION((int)0);
+				LOADFILEOPTION loadOptions = new LOADFILEOPTION(0);
 
 				if (image == null)
 				{
@@ -3262,7 +3262,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		/// </param>
 		public void ClearTag(int tagId)
 		{
-			int ret = L_SetTag((short)tagId, (short)0, 0,  new IntPtr(0));
+			int ret = L_SetTag((short)tagId, 0, 0,  new IntPtr(0));
 
 			if (ret != RALNEZO_SUCCESS)
 			{
