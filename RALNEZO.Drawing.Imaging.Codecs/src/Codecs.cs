@@ -1247,17 +1247,17 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 				if (image == null)
 				{
-					throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+					throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 				}
 
 				// A non-null m_bitmap means another load or save on this component has not
 				// finished.
 				if (m_bitmap != null) //re-entrant
 				{
-					throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+					throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 				}
 
-				int ret = -30;
+				int ret = Lterr.ERROR_NOT_INITIALIZED;
 
 				try
 				{
@@ -1619,15 +1619,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			try
 			{
 				// Setting m_bitmap takes the re-entrancy guard. ResetLoad releases it on both the
@@ -1678,7 +1678,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				}
 				// A -11 result after at least one frame has arrived is treated as success, so the
 				// pages already loaded are kept.
-				if(ret == -11 && m_bitmap.FrameCount>0)
+				if(ret == Lterr.ERROR_INV_RANGE && m_bitmap.FrameCount>0)
 				{
 					ret=RALNEZO_SUCCESS;
 				}
@@ -1738,15 +1738,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			try
 			{
 				m_bitmap = (RALNEZO.Drawing.Bitmap) image;
@@ -1853,15 +1853,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 
 			try
 			{
@@ -1955,15 +1955,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			try
 			{
 				m_bitmap = (RALNEZO.Drawing.Bitmap) image;
@@ -2150,15 +2150,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			int bitsPerPixel = BitsPerPixelFromPixelFormat(format);
 			try
 			{
@@ -2250,15 +2250,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 
 			try
 			{
@@ -2382,7 +2382,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 			else if (!m_feedLoadEnded)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-7));
+				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)Lterr.ERROR_FILE_READ);
 			}
 
 			GC.KeepAlive(this);
@@ -2487,7 +2487,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				}
 				else
 				{
-					throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-36));
+					throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)Lterr.ERROR_INVALID_QVALUE);
 				}
 			}
 			else
@@ -2551,15 +2551,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			try
 			{
 				m_bitmap = (RALNEZO.Drawing.Bitmap) image;
@@ -2725,12 +2725,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			int format = ImageFormatConverter.Convert(imageFormat);
@@ -2748,7 +2748,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				format != 97 &&
 				format != 80)
 			{
-				throw new RALNEZO.Exception( (RALNEZO.Exception.CodeConstants)(-16) );
+				throw new RALNEZO.Exception( (RALNEZO.Exception.CodeConstants)Lterr.ERROR_FEATURE_NOT_SUPPORTED );
 			}
 
 			int ret = RALNEZO_SUCCESS;
@@ -2772,7 +2772,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					m_rowCount = 0;
 					m_lastPercent = -1;
 
-					ret = 1;
+					ret = RALNEZO_SUCCESS;
 					if (OnProgressStatus != null)
 					{						
 						ret = SaveBitmapCB(fileName, ref bitmap, format, bitsPerPixel, 
@@ -2833,12 +2833,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			int format = ImageFormatConverter.Convert(imageFormat);
@@ -2848,7 +2848,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			// so a negative offset never creates or opens the file.
 			if (offsetBegin < 0)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			try
@@ -2864,7 +2864,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 				m_fd = MYOPEN(fileName, 33538, 200);
 				if (m_fd < 0)
 				{
-					throw new RALNEZO.Exception( (RALNEZO.Exception.CodeConstants)(-10) );
+					throw new RALNEZO.Exception( (RALNEZO.Exception.CodeConstants)Lterr.ERROR_FILENOTFOUND );
 				}
 				
 
@@ -2880,7 +2880,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 				BITMAPHANDLE bitmap = m_bitmap.GetBitmap(m_bitmap.ActiveFrameIndex);
 
-				int ret = 1;
+				int ret = RALNEZO_SUCCESS;
 
 				if (OnProgressStatus != null)
 				{						
@@ -2939,12 +2939,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			try
@@ -3559,7 +3559,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 			//must handle the limited pages outside of library so it must be
 			//cleared some times.
-			if (ret == -29)
+			if (ret == Lterr.ERROR_NORMAL_ABORT)
 			{
 				ret = RALNEZO_SUCCESS;
 			}
@@ -3694,7 +3694,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			}
 			else
 			{
-				ret = -9;
+				ret = Lterr.ERROR_FILE_FORMAT;
 			}
 
 			return ret;
@@ -3881,7 +3881,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			{
 				// A short copy returns 0, which the library sees as a failure, and no progress is
 				// reported for that block.
-				ret=0;
+				ret = Lterr.FAILURE;
 			}
 
 			if (ret == RALNEZO_SUCCESS)
@@ -4038,15 +4038,15 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		{
 			if (image == null)
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
 			if (m_bitmap != null) //re-entrant
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-13));
+				throw new RALNEZO.Exception(RALNEZO.Exception.CodeConstants.INVALID_PARAMETER);
 			}
 
-			int ret = -30;
+			int ret = Lterr.ERROR_NOT_INITIALIZED;
 			bool redirected = false;
 
 			// The redirect stream is cleared first, so callbacks from a previous save can never
@@ -4286,16 +4286,16 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 			m_pRALNEZOWriteMarkerCallback = new IntPtr(0);
 
-			// Action 0 continues the transform, Ignore returns 5, and every other action returns
+			// Default continues the transform, Ignore returns 5, and every other action returns
 			// -100.
-			int ret = -100;
-			if ((int)e.Action == 0)
+			int ret = Lterr.ERROR_USER_ABORT;
+			if (e.Action == TransformMarkerEventArgs.ActionConstants.Default)
 			{
 				ret = RALNEZO_SUCCESS;
 			}
 			if (e.Action == TransformMarkerEventArgs.ActionConstants.Ignore)
 			{
-				ret = 5;
+				ret = Lterr.SUCCESS_IGNOREMARKER;
 			}
 
 			GC.KeepAlive(this);
@@ -4323,7 +4323,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			// -16.
 			if (m_pRALNEZOWriteMarkerCallback == new IntPtr(0))
 			{
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-16));
+				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)Lterr.ERROR_FEATURE_NOT_SUPPORTED);
 			}
 			int ret = L_MarkerCallbackProxy(m_pRALNEZOWriteMarkerCallback, 
 				 marker, data.Length, data, m_pRALNEZOWriteMarkerCallbackData);
@@ -4362,7 +4362,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 			// event. That nested call is refused.
 			if (m_pRALNEZOWriteMarkerCallback != new IntPtr(0))
 			{				
-				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)(-16));
+				throw new RALNEZO.Exception((RALNEZO.Exception.CodeConstants)Lterr.ERROR_FEATURE_NOT_SUPPORTED);
 			}				
 
 			// The global status callback is removed for the transform and restored afterwards,
