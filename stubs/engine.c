@@ -890,7 +890,10 @@ static int read_all(const char *name, Buf *out)
 				g_close(fd, g_ioUser);
 				return ERROR_NO_MEMORY;
 			}
-			out->size = (size_t)g_read(fd, out->data, size, g_ioUser);
+			/* like read(), a call may give fewer bytes than asked */
+			int n;
+			while ((int)out->size < size && (n = g_read(fd, out->data + out->size, size - (int)out->size, g_ioUser)) > 0)
+				out->size += (size_t)n;
 			if ((int)out->size != size) {
 				g_close(fd, g_ioUser);
 				return ERROR_FILE_READ;

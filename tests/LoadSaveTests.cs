@@ -429,6 +429,24 @@ namespace Codecs.Tests
 				m_codecs.Save(image, stream, ImageFormat.Bmp, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
 				m_codecs.Load(back, stream.ToArray(), PixelFormat.Format24bppRgb, 1, 1);
 				AssertPixels(back, 0, 3, 0, 0);
+
+				// An append reads the pages already there through the stream, which may give fewer bytes than asked.
+				stream = new ShortReadStream();
+				m_codecs.Save(image, stream, ImageFormat.Tiff, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Overwrite);
+				m_codecs.Save(image, stream, ImageFormat.Tiff, PixelFormat.DontCare, RALNEZO.Drawing.Imaging.Codecs.Codecs.SaveModifyConstants.Append);
+				m_codecs.Load(back, stream.ToArray(), PixelFormat.Format24bppRgb, 1, -1);
+				Assert.Equal(2, back.FrameCount);
+				AssertPixels(back, 0, 3, 0, 0);
+				AssertPixels(back, 1, 3, 0, 0);
+			}
+		}
+
+		/// <summary>A memory stream whose reads give at most 100 bytes, as a Stream's Read may.</summary>
+		private class ShortReadStream : MemoryStream
+		{
+			public override int Read(byte[] buffer, int offset, int count)
+			{
+				return base.Read(buffer, offset, Math.Min(count, 100));
 			}
 		}
 

@@ -4139,17 +4139,18 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 		private int MyRead(int fd, IntPtr data, int count, IntPtr userData)
 		{
+			int read = 0;
 			if (count > 0)
 			{
 				byte [] buffer = new byte[count];
-				int read = m_redirectStream.Read(buffer, 0, count);
+				read = m_redirectStream.Read(buffer, 0, count);
 				if (read > 0)
 				{
 					Win32.CopyMemory(data, buffer, read);
 				}
 			}
 
-			return count;
+			return read;
 		}
 		private int MyWrite(int fd, IntPtr data, int count, IntPtr userData)
 		{
