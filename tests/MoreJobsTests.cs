@@ -161,6 +161,41 @@ namespace Codecs.Tests
 				Assert.Equal(ReadyState.Ready, m_codecs.ReadyState);
 				Assert.Equal(0, image.FrameCount);
 			}
+
+			// A cancel from another thread while a chunk is fed waits for it, and ends the download once.
+			byte[] bytes = Bmp(40, 30, 1);
+			using (CodecsComponent codecs = new CodecsComponent())
+			using (Bitmap image = new Bitmap())
+			{
+				List<ReadyState> states = new List<ReadyState>();
+				ManualResetEventSlim release = new ManualResetEventSlim();
+				ManualResetEventSlim feeding = new ManualResetEventSlim();
+				codecs.OnReadyStateChange += (sender, e) =>
+				{
+					lock (states)
+					{
+						states.Add(e.State);
+					}
+				};
+				codecs.OnFilePage += (sender, e) =>
+				{
+					feeding.Set();
+					Thread.Sleep(300);
+				};
+				codecs.ImageDataPath(image, Serve(bytes, 1000, release));
+				release.Set();
+				Assert.True(feeding.Wait(10000));
+
+				codecs.ImageDataPath(image, "");
+				Thread.Sleep(300);
+				lock (states)
+				{
+					Assert.Equal(ReadyState.Ready, states[states.Count - 1]);
+					Assert.Single(states.FindAll(state => state == ReadyState.Ready));
+				}
+				codecs.Load(image, bytes, PixelFormat.DontCare, 1, 1);
+				Assert.Equal(1, image.FrameCount);
+			}
 		}
 
 		[Fact]

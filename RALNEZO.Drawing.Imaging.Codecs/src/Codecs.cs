@@ -1220,6 +1220,9 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		/// <param name="url">
 		/// String containing the URL or filename. 
 		/// </param>
+		// ImageDataPath, ReadImageCallback and EndImageDataPath hold the component's lock, so a
+		// cancel from another thread waits for the chunk being fed.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		public void ImageDataPath(RALNEZO.Drawing.Image image, string url)
 		{
 			// An empty url is the cancel request. The state moves to Canceled only if a download
@@ -1325,7 +1328,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					// most one read is outstanding at a time.
 					AsyncCallback callback = new AsyncCallback(this.ReadImageCallback);
 					m_imageDataPathData.m_bufferedStream.BeginRead(m_imageDataPathData.m_buffer, 
-						0, m_imageDataPathData.m_bufferSize, callback, null);
+						0, m_imageDataPathData.m_bufferSize, callback, m_imageDataPathData.m_bufferedStream);
 
 				}
 				catch (System.Exception ex)
@@ -1344,10 +1347,12 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		}
 
 		//called back when we've read some data successfully
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		private void ReadImageCallback(IAsyncResult asyncResult)
 		{
-			// A canceled download has no stream left: its last read has nothing to complete.
-			if (m_imageDataPathData.m_bufferedStream == null)
+			// A canceled download has no stream left, or a new download has its own: the last read
+			// of the canceled one has nothing to complete.
+			if (m_imageDataPathData.m_bufferedStream != asyncResult.AsyncState)
 			{
 				return;
 			}
@@ -1368,7 +1373,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 
 						// A handler that canceled the download or disposed the component has
 						// already ended it, as at the top of this callback.
-						if (m_imageDataPathData.m_bufferedStream == null)
+						if (m_imageDataPathData.m_bufferedStream != asyncResult.AsyncState)
 						{
 							return;
 						}
@@ -1385,7 +1390,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 					//keep reading
 					AsyncCallback callback = new AsyncCallback(this.ReadImageCallback);
 					m_imageDataPathData.m_bufferedStream.BeginRead(m_imageDataPathData.m_buffer, 
-						0, m_imageDataPathData.m_bufferSize, callback, null);
+						0, m_imageDataPathData.m_bufferSize, callback, m_imageDataPathData.m_bufferedStream);
 				}
 				else if (bytesRead == 0)
 				{
@@ -1412,6 +1417,7 @@ namespace RALNEZO.Drawing.Imaging.Codecs
 		}
 		
 		//setup the state to the initial values
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 		private void EndImageDataPath(bool fireEvent)
 		{
 			// The state is set to Ready before teardown. It is set to Ready again at the end, so
